@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Spawn and kill counters per enemy type, with twenty slots. The scripts here use indices 0, 3, 7
+/// and 8.
+/// </summary>
+public class c_alien_kill_counts : MonoBehaviour 
+{
+	public static int[] aliensWere = new int[20];
+	public static int[] aliensWereKilled = new int[20];
+	void Start ()
+	{
+	}
+	
+	void Update ()
+	{	
+	}
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Starts both sources once on Awake, with no check of the sound setting.
+/// </summary>
+public class list16 : MonoBehaviour
+{
+    public AudioSource sound;
+
+    private void Awake()
+    {
+        base.audio.ignoreListenerVolume = true;
+        base.audio.mute = false;
+        this.sound.ignoreListenerVolume = true;
+        this.sound.mute = false;
+        base.audio.Play();
+        this.sound.Play();
+    }
+
+    private void Start()
+    {
+    }
+
+    private void Update()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// Adds nothing to LabelScript.
+/// </summary>
+[Serializable]
+public class GameLabelScript : LabelScript
+{
+}
