@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Text comes from localisation.E keyed by object name plus language code; no entry shows empty
+/// Text comes from localisation.oText keyed by object name plus language code; no entry shows empty
 /// text.
 /// </summary>
 public class asiatext : MonoBehaviour 
@@ -19,7 +19,7 @@ public class asiatext : MonoBehaviour
         oldLocal = localisation.language;
         string fs = string.Empty;
         
-        if (localisation.E.TryGetValue(name + localisation.language, out fs))
+        if (localisation.oText.TryGetValue(name + localisation.language, out fs))
         {
             GetComponent<TextMesh>().text = fs;
         }

@@ -850,7 +850,7 @@ public class c_game : MonoBehaviour {
 								float distance = whatPosition - shipList[j].transform.localPosition.y;
 								if(distance > -50 && distance < 50){
                                     whatPosition = -70*Random.Range(0, 6);
-                                    j = 0;
+                                    j = -1;
 								}	
 									
 							}

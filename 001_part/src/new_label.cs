@@ -60,11 +60,11 @@ public class new_label : MonoBehaviour
 		if (((localisation.language=="KOR")||(localisation.language=="JAP")||(localisation.language=="CHI")) && (!ignoreAsia)) return;
 		string s;
 		// A language-specific key takes priority over the plain object name.
-		if(localisation.E.TryGetValue(name+localisation.language, out s)) {
+		if(localisation.oText.TryGetValue(name+localisation.language, out s)) {
 			text = s;
 		}
 		else 
-		if(localisation.E.TryGetValue(name, out s)) {
+		if(localisation.oText.TryGetValue(name, out s)) {
 			text = s;
 		}	
 	}
