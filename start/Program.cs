@@ -62,7 +62,8 @@ static class Program
 		Console.WriteLine("> " + command);
 		for (; shown < Host.log.Count; shown++) Console.WriteLine("  " + Host.log[shown]);
 		c_store.sMain s = c_store.sStore;
-		Console.WriteLine(string.Format("  [level {0}, score {1}, music {2}, sound {3}, game time {4:F1}, playing {5}, hint page {6}, buoy chain {7}]",
-			s.lvl, c_score.score, s.music ? "on" : "off", s.sound ? "on" : "off", c_game.gameTime, c_game.isPlay, pause_game.pause, create_baken.notEmpty));
+		Console.WriteLine(string.Format("  [level {0}, score {1}, music {2}, sound {3}, game time {4:F1}, playing {5}, hint page {6}, buoy chain {7}, mothership {8}, aliens {9}]",
+			s.lvl, c_score.score, s.music ? "on" : "off", s.sound ? "on" : "off", c_game.gameTime, c_game.isPlay, pause_game.pause, create_baken.notEmpty,
+			c_alien_ship.obj != null && c_alien_ship.obj.active ? "arrived" : "away", UnityEngine.Object.FindObjectsOfType(typeof(c_alien)).Length));
 	}
 }

@@ -18,7 +18,8 @@ public class create_baken : MonoBehaviour {
 	void Update () {
 		if (c_mouse_orbit.isMouseButtonDown && !pressed) {
 			pressed = true;
-			if (!bakenBlock && c_game.isPlay && c_mouse_orbit.onceDownObjName == "") {
+			// Пока открыта подсказка, лучом ничего не выбирается, и цепь не ставится.
+			if (!bakenBlock && c_game.isPlay && c_mouse_orbit.rayShooting && c_mouse_orbit.onceDownObjName == "") {
 				if (empty_rotator != null) DestroyImmediate(empty_rotator);
 				notEmpty = false;
 				startPoint = pointer();
