@@ -128,8 +128,15 @@ public static class FirstScene
 		Creature("Prefabs/alien3", typeof(c_alien), typeof(ConstantForce), typeof(Rigidbody));
 		Creature("Prefabs/zigzag", typeof(ConstantForce), typeof(Rigidbody));
 		Creature("Prefabs/alien_torpeda", typeof(ConstantForce), typeof(Rigidbody));
-		Creature("Prefabs/birdsmall", typeof(c_sprite), typeof(c_linear_move));
-		Creature("Prefabs/birdbig", typeof(c_sprite), typeof(c_linear_move));
+		foreach (string bird in new string[] { "Prefabs/birdsmall", "Prefabs/birdbig" })
+		{
+			GameObject go = Creature(bird, typeof(c_sprite), typeof(c_linear_move), typeof(c_bird));
+			go.GetComponent<c_bird>().big = bird.EndsWith("big");
+			c_linear_move fly = go.GetComponent<c_linear_move>();
+			fly.speed = -60;
+			fly.destroyMin = -700;
+			fly.destroyMax = 700;
+		}
 		for (int i = 1; i <= 4; i++)
 		{
 			c_ship ship = Creature("Prefabs/ship" + i, typeof(AudioSource), typeof(c_ship)).GetComponent<c_ship>();

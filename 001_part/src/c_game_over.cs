@@ -10,7 +10,7 @@ public class c_game_over : MonoBehaviour
     public Collider[] buttons;
     int currentPhase;
     float shift;
-    public static int currentScorePlace;
+    public static int currentScorePlace = -1;
     float timer;
 
     void Start()

@@ -1,0 +1,494 @@
+// Jobs 12 to 14: enemies tapped for points, port ships and rockets, animals and beach life, in a
+// running level (the menu's play tapped) with the creatures' prefabs as the editor holds them.
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityStandIn;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class CreatureTests : GameTest
+{
+	static GameObject Prefab(string path, params Type[] types) { return FirstScene.Creature(path, types); }
+
+	// The prefabs the level loads, under their Resources paths (registered after the first scene's).
+	static void Prefabs()
+	{
+		GameObject label = Host.Prefab("Prefabs/score_plus_label");
+		label.AddComponent<c_number_label>().labelScript = label.AddComponent<new_label>();
+		for (int i = 1; i <= 3; i++)
+		{
+			c_alienend alien = Prefab("Prefabs/alien" + i, typeof(ConstantForce), typeof(Rigidbody), typeof(c_alienend)).GetComponent<c_alienend>();
+			alien.real = true;
+			alien.alienType = i;
+			FirstScene.Sprite(FirstScene.Make("skin", alien.transform, 0, 0, 0, typeof(c_alien)));
+		}
+		Prefab("Prefabs/zigzag", typeof(ConstantForce), typeof(Rigidbody), typeof(c_zigzag));
+		Prefab("Prefabs/alien_torpeda", typeof(ConstantForce), typeof(Rigidbody), typeof(c_torpeda));
+		Prefab("Prefabs/kater_shark", typeof(AudioSource), typeof(c_kater_shark));
+		Prefab("Prefabs/alien_plate", typeof(AudioSource), typeof(LineRenderer), typeof(c_plate_move));
+		c_alien_medicine medic = Prefab("Prefabs/alien_medicine", typeof(c_move_medic), typeof(c_alien_medicine)).GetComponent<c_alien_medicine>();
+		medic.medicMove = medic.GetComponent<c_move_medic>();
+		medic.trans = medic.transform;
+		Prefab("Prefabs/alien_mine", typeof(ConstantForce), typeof(simple_anim), typeof(c_mine)).GetComponent<simple_anim>().reverce = true;
+		Prefab("Prefabs/alien_hobot_kurus", typeof(hobot_slayer));
+		Prefab("Prefabs/healing_ray", typeof(c_move), typeof(c_healing_ray)).GetComponent<c_move>().destinationPoint = new Vector3(0, 390, 0);
+		Prefab("Prefabs/birdbig", typeof(c_sprite), typeof(c_linear_move), typeof(c_bird));
+		Prefab("Prefabs/feather_big", typeof(c_feather));
+		Prefab("Prefabs/serfer", typeof(AudioSource), typeof(c_linear_move), typeof(c_serfer));
+		GameObject heli = Prefab("Prefabs/helicopter", typeof(c_smooth_rotation), typeof(c_helicopter));
+		heli.GetComponent<c_helicopter>().speed = -40;
+		for (int i = 1; i <= 2; i++) FirstScene.Make("rocket" + i, heli.transform, 20 * i, -10, 0, typeof(c_rocket), typeof(ConstantForce), typeof(BoxCollider));
+		GameObject sub = Prefab("Prefabs/rocksub", typeof(c_rocksub));
+		c_rocksub rs = sub.GetComponent<c_rocksub>();
+		rs.body = FirstScene.Make("body", sub.transform, 0, 0, 0);
+		rs.top = FirstScene.Make("top", sub.transform, 0, 20, 0);
+		rs.updown = FirstScene.Make("updown", sub.transform, 0, 0, 0);
+		FirstScene.Sprite(rs.updown);
+		rs.updownAnim = rs.updown.AddComponent<complex_anim>();
+		rs.updown.SetActive(false);
+		rs.rocket = Prefab(null, typeof(ConstantForce), typeof(Rigidbody), typeof(c_subrocket));
+		rs.rocket.name = "subrocket";
+		GameObject cloud = Host.Prefab(null);
+		c_combo_cloud combo = cloud.AddComponent<c_combo_cloud>();
+		cloud.AddComponent<left_side>();
+		combo.labelScript = FirstScene.Label("number", cloud.transform, 0, 0, 2600, 1);
+		combo.label = combo.labelScript.gameObject;
+		combo.kill = FirstScene.Make("kill", cloud.transform, 0, 30, 0);
+		combo.bonus = FirstScene.Make("bonus", cloud.transform, 0, 30, 0);
+		for (int i = 1; i <= 4; i++)
+		{
+			GameObject ship = Prefab("Prefabs/ship" + i, typeof(AudioSource), typeof(c_ship));
+			ship.tag = "ship";
+			c_ship s = ship.GetComponent<c_ship>();
+			s.shipType = i;
+			s.sos = ship.audio;
+			ship.audio.playOnAwake = false;
+			s.hobot = FirstScene.Make("hobot", ship.transform, 20, 0, 0);
+			FirstScene.Sprite(s.hobot);
+			s.hobot.AddComponent<complex_anim>();
+			s.cloud = cloud;
+			FirstScene.Make("rocket1", ship.transform, 0, 20, 0, typeof(c_rocket), typeof(ConstantForce), typeof(BoxCollider));
+		}
+	}
+
+	static void Play()
+	{
+		StartGame();
+		Prefabs();
+		c_store.sStore.lvl = 2;
+		for (int i = 0; i < c_store.sStore.tutorials.Length; i++) c_store.sStore.tutorials[i] = true;
+		Tap("play");
+	}
+
+	// The mothership once dropped (with the collider it has in the editor, and a drawn death model).
+	static GameObject Mom()
+	{
+		GameObject die = create_alien_game.obj.GetComponent<create_alien_game>().momDie;
+		if (die.renderer == null) FirstScene.Sprite(die);
+		for (int i = 0; i < 600 && !create_alien_game.obj.active; i++) Frames(1);
+		Assert.True(create_alien_game.obj.active);
+		if (create_alien_game.obj.collider == null) create_alien_game.obj.AddComponent<BoxCollider>().size = new Vector3(200, 100, 1);
+		return create_alien_game.obj;
+	}
+
+	// A creature as the level creates it: a copy of its prefab under the game, named for taps.
+	static GameObject Spawn(string path, string name, float x, float y)
+	{
+		GameObject go = Object.Instantiate(Resources.Load(path)) as GameObject;
+		go.name = name;
+		go.transform.parent = c_game.obj.transform;
+		go.transform.localPosition = new Vector3(x, y, -30);
+		Frames(1);
+		return go;
+	}
+
+	static GameObject Child(GameObject go, string name) { return go.GetComponentsInChildren<Transform>().First(t => t.name == name).gameObject; }
+
+	static string[] Labels() { return Object.FindObjectsOfType(typeof(c_number_label)).Select(l => ((c_number_label)l).text).ToArray(); }
+
+	[Fact]
+	public void Job12_TappedZigzagDiesAndScoresThroughItsNumberLabel()
+	{
+		Play();
+		Mom();
+		GameObject zigzag = Spawn("Prefabs/zigzag", "alien_zigzag1", 0, 100);
+		int count = create_alien_game.alienCount, score = c_score.score;
+
+		Tap(zigzag);
+		Frames(1);
+
+		Assert.True(zigzag == null);
+		Assert.Equal(1, c_alien_kill_counts.aliensWereKilled[1]);
+		Assert.Equal(count - 1, create_alien_game.alienCount);
+		Assert.Equal(new[] { "+200" }, Labels());
+		Assert.Equal(score + 200, c_score.score);
+		NoExceptions();
+	}
+
+	// The port ship that the level sent out first, once there is one.
+	static c_ship Ship()
+	{
+		for (int i = 0; i < 900 && c_ship.targetShip == null; i++) Frames(1);
+		return c_ship.targetShip.GetComponent<c_ship>();
+	}
+
+	[Fact]
+	public void Job12_EachEnemyScoresItsPointsAndTapsWithinTheComboTimeMultiply()
+	{
+		Play();
+		Mom();
+		GameObject torpeda = Spawn("Prefabs/alien_torpeda", "torpeda1", -200, 100);
+		GameObject shark = Spawn("Prefabs/kater_shark", "kater_shark", -100, -100);
+		GameObject medic = Spawn("Prefabs/alien_medicine", "medicine1", 300, -200);
+		GameObject plate = Spawn("Prefabs/alien_plate", "plate1", 200, 0);
+		int score = c_score.score;
+
+		Tap(torpeda);
+		Tap(shark);
+		Tap(medic);
+		Frames(1);
+
+		Assert.Equal(new[] { "+200", "+100*2", "+300*3" }, Labels());
+		Assert.Equal(score + 200 + 200 + 900, c_score.score);
+		Assert.True(torpeda == null && shark == null && medic == null);
+		Assert.Equal(new[] { 1, 0, 1, 1 }, c_alien_kill_counts.aliensWereKilled.Take(4).Select(n => (int)n).ToArray());
+		Assert.Equal(-100f, create_alien_game.medicTimer);
+
+		Frames(40);
+		score = c_score.score;
+		Tap(plate);
+		Frames(1);
+
+		Assert.Equal("+300", Labels().Last());
+		Assert.Equal(score + 300, c_score.score);
+		Assert.Equal(1, c_alien_kill_counts.aliensWereKilled[8]);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job12_MothershipDeathClearsEnemiesForPointsAndItsLabelStartsNoCombo()
+	{
+		load.oneShoot = true;
+		Play();
+		GameObject mom = Mom();
+		c_ship ship = Ship();
+		GameObject zigzag = Spawn("Prefabs/zigzag", "alien_zigzag1", -200, 100);
+		GameObject torpeda = Spawn("Prefabs/alien_torpeda", "torpeda1", 200, 100), rocket = Child(ship.gameObject, "rocket1");
+		Tap(ship.gameObject);
+		int score = c_score.score;
+
+		Host.Trigger("OnTriggerEnter", rocket.collider, mom.collider);
+		Frames(3);
+
+		Assert.False(mom.active);
+		Assert.True(zigzag == null && torpeda == null);
+		Assert.Equal(new[] { "+2000", "+200", "+200*2" }, Labels());
+		Assert.Equal(score + 2600, c_score.score);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job13_TappedShipFiresItsRocketWhichHitsTheMothership()
+	{
+		Play();
+		GameObject mom = Mom();
+		c_ship ship = Ship();
+		GameObject rocket = Child(ship.gameObject, "rocket1");
+
+		Tap(ship.gameObject);
+
+		Assert.Equal(c_game.obj.transform, rocket.transform.parent);
+		Assert.True(rocket.GetComponent<c_rocket>().oN);
+		Assert.Equal(new Vector3(0, 200, 0), rocket.constantForce.relativeForce);
+		Assert.Equal(0, ship.rocketQuantity);
+
+		Host.Trigger("OnTriggerEnter", rocket.collider, mom.collider);
+		Frames(1);
+
+		Assert.Equal(13f, c_game.alienMomsHelth);
+		Assert.True(rocket == null);
+		Assert.NotNull(GameObject.Find("explosion(Clone)"));
+		Assert.Single(load.test.oneShots);
+
+		Tap(ship.gameObject);
+		Assert.Single(ship.audio.oneShots);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job14_TappedDolphinTurnsIntoADancingDolphin()
+	{
+		Play();
+		GameObject dolphin = Spawn("Prefabs/dolphinAlpha", "dolphin1", 100, -150);
+		Assert.Equal("dolphin", dolphin.name);
+
+		Tap(dolphin);
+		Vector3 at = dolphin.transform.localPosition;
+		Frames(4);
+
+		Assert.True(dolphin == null);
+		GameObject dance = GameObject.Find("dolphin");
+		Assert.Equal(c_game.obj.transform, dance.transform.parent);
+		Assert.InRange(dance.transform.localPosition.x, at.x - 10, at.x + 10);
+		NoExceptions();
+	}
+
+	static GameObject[] Named(string name) { return Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>().Where(g => g.name == name).ToArray(); }
+
+	[Fact]
+	public void Mine_TapArmsItOnceAndItsBlastSinksAShip()
+	{
+		Play();
+		Mom();
+		c_ship ship = Ship();
+		GameObject mine = Spawn("Prefabs/alien_mine", "mine_t1", 0, 0);
+
+		Tap(mine);
+		Tap(mine);
+
+		Assert.Single(Named("mine_timer"));
+		Assert.False(mine.GetComponent<simple_anim>().reverce);
+
+		int animals = c_game.animalsAndRestCount;
+		Host.Trigger("OnTriggerEnter", mine.collider, ship.collider);
+		Assert.Equal(-10f, ship.hP);
+		Frames(1);
+
+		Assert.True(mine == null && ship == null);
+		Assert.Empty(Named("mine_timer"));
+		Assert.Equal(animals - 1, c_game.animalsAndRestCount);
+		Assert.Single(load.blow.oneShots);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Ship_SunkByATorpedoReleasesAliensUpToTwentyInPlay()
+	{
+		Play();
+		Mom();
+		c_ship ship = Ship();
+		GameObject torpeda = Spawn("Prefabs/alien_torpeda", "torpeda1", 0, 300);
+		while (create_alien_game.alienCount < 19) Spawn("Prefabs/alien1", "alien", 0, 200);
+		Assert.Equal(19, create_alien_game.alienCount);
+		int ships = c_game.shipsOnScreen, aliens = Named("alien").Length;
+		Vector3 at = ship.transform.localPosition;
+
+		Host.Trigger("OnTriggerEnter", torpeda.collider, ship.collider);
+		Assert.Equal(0f, ship.hP);
+		Frames(1);
+
+		Assert.True(torpeda == null && ship == null);
+		Assert.Equal(at, GameObject.Find("shipD" + ship.shipType + "(Clone)").transform.localPosition);
+		Assert.Equal(ships - 1, c_game.shipsOnScreen);
+		Assert.Equal(aliens + 1, Named("alien").Length);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Ship_HoseSucksAliensForFiftyEachAndTwentyEarnTheCloudsBonus()
+	{
+		Play();
+		Mom();
+		c_ship ship = Ship();
+		GameObject[] aliens = Enumerable.Range(0, 20).Select(i => Spawn("Prefabs/alien1", "alien", -300 + 30 * i, 200)).ToArray();
+		int score = c_score.score;
+
+		foreach (GameObject alien in aliens) Host.Trigger("OnTriggerEnter", ship.collider, alien.collider);
+
+		Assert.Equal(score + 1000, c_score.score);
+		Assert.All(aliens, a => Assert.True(a.GetComponent<c_alienend>().alienEnd));
+		Assert.Equal(6f, ship.hobot.GetComponent<complex_anim>().frame_quantity);
+		Frames(30);
+		Assert.All(aliens, a => Assert.True(a == null));
+		Assert.Equal(2f, ship.hobot.GetComponent<complex_anim>().frame_quantity);
+
+		c_combo_cloud cloud = null;
+		for (int i = 0; i < 1500 && cloud == null; i++)
+		{
+			Frames(1);
+			cloud = (c_combo_cloud)Object.FindObjectsOfType(typeof(c_combo_cloud)).FirstOrDefault();
+		}
+		Assert.Equal(20, cloud.kills);
+		Frames(33);
+		Assert.Equal(score + 2000, c_score.score);
+		Assert.Equal("1000", cloud.label.GetComponent<GameLabelScript>().text);
+		Frames(60);
+		Assert.True(cloud == null);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Helicopter_FiresOneRocketAPressUntilItHasNone()
+	{
+		Play();
+		Mom();
+		GameObject heli = Spawn("Prefabs/helicopter", "helicopter1", 300, 0);
+		GameObject rocket1 = Child(heli, "rocket1"), rocket2 = Child(heli, "rocket2");
+		Vector2 p = ScreenOf(heli);
+
+		Host.Press(p.x, p.y);
+		Frames(3);
+		Host.Release();
+		Frames(1);
+
+		Assert.True(rocket2.GetComponent<c_rocket>().oN);
+		Assert.Equal(c_game.obj.transform, rocket2.transform.parent);
+		Assert.False(rocket1.GetComponent<c_rocket>().oN);
+
+		Tap(heli);
+		Tap(heli);
+
+		Assert.True(rocket1.GetComponent<c_rocket>().oN);
+		Assert.Equal(0, heli.GetComponent<c_helicopter>().rocketQuantity);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void HoseKiller_TakesTheShipsHoseForFiftyHitPointsThenLeaves()
+	{
+		Play();
+		Mom();
+		c_ship ship = Ship();
+		c_game.negative_group = true;
+		GameObject killer = Object.Instantiate(Resources.Load("Prefabs/alien_hobot_kurus")) as GameObject;
+		Frames(1);
+		Assert.Equal(ship.transform, killer.transform.parent);
+
+		for (int i = 0; i < 100 && ship.hobot != null; i++) Frames(1);
+		Assert.Equal(50f, ship.hP);
+		Assert.NotNull(killer);
+		int score = c_score.score;
+		GameObject alien = Spawn("Prefabs/alien1", "alien", 0, 200);
+		Host.Trigger("OnTriggerEnter", ship.collider, alien.collider);
+		Assert.Equal(score, c_score.score);
+
+		Frames(80);
+		Assert.True(killer == null);
+		Assert.False(c_game.negative_group);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Medic_HealsTheMothershipWithThreeRaysACycleUpToItsMaximum()
+	{
+		Play();
+		GameObject mom = Mom();
+		c_ship ship = Ship();
+		GameObject rocket = Child(ship.gameObject, "rocket1");
+		Tap(ship.gameObject);
+		Host.Trigger("OnTriggerEnter", rocket.collider, mom.collider);
+		Assert.Equal(13f, c_game.alienMomsHelth);
+		GameObject medic = Spawn("Prefabs/alien_medicine", "medicine1", 0, 150);
+
+		Frames(35);
+		Assert.Empty(Named("healing_ray(Clone)"));
+		Frames(12);
+		Assert.Equal(3, Named("healing_ray(Clone)").Length);
+		Frames(120);
+
+		Assert.Equal(14f, c_game.alienMomsHelth);
+		Assert.Equal(new Vector3(500, 0, 0), medic.GetComponent<c_move_medic>().destinationPoint);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Bird_TappedBurstsIntoThreeFeathersThatFadeAway()
+	{
+		Play();
+		GameObject bird = Spawn("Prefabs/birdbig", "bird1", 0, 100);
+		int animals = c_game.animalsAndRestCount;
+
+		Tap(bird);
+
+		Assert.True(bird == null);
+		Assert.Equal(animals - 1, c_game.animalsAndRestCount);
+		GameObject[] feathers = Named("feather_big(Clone)");
+		Assert.Equal(3, feathers.Length);
+		Assert.All(feathers, f => Assert.InRange(f.transform.localPosition.y, 100 + 20, 100 + 36));
+		Frames(62);
+		Assert.Empty(Named("feather_big(Clone)"));
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Surfer_TapTurnsItAroundOrFreesTheAlienAboardForFifty()
+	{
+		Play();
+		Mom();
+		GameObject surfer = Spawn("Prefabs/serfer", "serfer1", 0, -100);
+		c_linear_move move = surfer.GetComponent<c_linear_move>();
+		float speed = move.speed;
+
+		Tap(surfer);
+		Assert.Equal(-1.5f * speed, move.speed, 3);
+		Assert.Equal(new Vector3(-1, 1, 2), surfer.transform.localScale);
+		Tap(surfer);
+		Assert.Equal(1.5f * speed, move.speed, 3);
+
+		GameObject alien = Spawn("Prefabs/alien1", "alien", 0, 200);
+		Host.Trigger("OnTriggerEnter", surfer.collider, alien.collider);
+		Frames(1);
+		Assert.True(alien == null);
+		Assert.Equal(1, c_alien_kill_counts.aliensWere[4]);
+		int score = c_score.score;
+
+		Tap(surfer);
+		Frames(1);
+
+		Assert.Equal(1.5f * speed, move.speed, 3);
+		Assert.Equal(1, c_alien_kill_counts.aliensWereKilled[4]);
+		Assert.Equal(c_game.obj.transform, GameObject.Find("alien_serfer_dead(Clone)").transform.parent);
+		Assert.Equal(score + 50, c_score.score);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void RescueSub_ComesAtTheScoreCapAndFiresFiveRocketsThatTakeAFifthEach()
+	{
+		Play();
+		GameObject mom = Mom();
+		c_score.score = 100001;
+		Frames(1);
+		Assert.Single(Named("rocksub(Clone)"));
+
+		Frames(150);
+
+		GameObject[] rockets = Named("subrocket(Clone)");
+		Assert.Equal(5, rockets.Length);
+		Assert.All(rockets, r => Assert.True(r.GetComponent<c_subrocket>().oN));
+		Host.Trigger("OnTriggerEnter", rockets[0].collider, mom.collider);
+		Assert.Equal(14 - 14 / 5f, c_game.alienMomsHelth, 3);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Mine_BlastOnTheCoastDropsThePalmsNutAtTheLeftAndKillsTheGirlAtTheCentre()
+	{
+		Play();
+		Mom();
+		GameObject coast = FirstScene.Make("coast_col", null, 0, -330, -5, typeof(BoxCollider));
+		GameObject palm = FirstScene.Make("palm", null, -450, -300, -5, typeof(c_palm));
+		c_girl_sit girl = FirstScene.Make("girl", null, 0, -300, -5, typeof(c_girl_sit)).GetComponent<c_girl_sit>();
+		girl.drinkPref = Host.Prefab(null);
+		girl.dead = Host.Prefab(null);
+		girl.dead.name = "girl_dead";
+		GameObject left = Spawn("Prefabs/alien_mine", "mine_t1", 0, 0), centre = Spawn("Prefabs/alien_mine", "mine_t2", 0, 0);
+		left.transform.localPosition = new Vector3(-400, -320, -2);
+		centre.transform.localPosition = new Vector3(10, -320, -2);
+
+		Host.Trigger("OnTriggerEnter", left.collider, coast.collider);
+		Assert.True(c_palm.mineTouch);
+		Assert.False(c_girl_sit.mine || c_watcher_tower.bomb);
+		Frames(1);
+		Assert.False(c_palm.mineTouch);
+		Assert.Equal(palm.transform, GameObject.Find("palmdrop(Clone)").transform.parent);
+		Assert.NotNull(girl);
+
+		Host.Trigger("OnTriggerEnter", centre.collider, coast.collider);
+		Frames(1);
+		Assert.True(girl == null && left == null && centre == null);
+		Assert.Equal(c_game.obj.transform, GameObject.Find("girl_dead(Clone)").transform.parent);
+		NoExceptions();
+	}
+}

@@ -1,0 +1,355 @@
+// Jobs 16, 17, 22 and 25: the level's end and its result pages, the score and number displays, the
+// developer menu with the FPS counter, and the watermark.
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityStandIn;
+using Xunit;
+using Object = UnityEngine.Object;
+
+public class PagesTests : GameTest
+{
+	static string Text(string name) { return GameObject.Find(name).GetComponent<GameLabelScript>().text; }
+
+	// Level lvl (hints seen) played until the mothership has dropped, with the prefabs of the
+	// level's end in place: the boss's score label, its death model that plays four frames once
+	// and goes (level_complete), and the result pages it opens: a kill list with rows (icon,
+	// counter) for plates (type 8), kater sharks (type 0) and medics (type 3), and the counting score.
+	static void PlayToTheBoss(int lvl)
+	{
+		StartGame();
+		c_store.sStore.lvl = lvl;
+		for (int i = 0; i < c_store.sStore.tutorials.Length; i++) c_store.sStore.tutorials[i] = true;
+		Tap("play");
+		Host.Run(8);
+
+		GameObject label = Host.Prefab("Prefabs/score_plus_label");
+		label.AddComponent<c_number_label>().labelScript = label.AddComponent<new_label>();
+		GameObject die = Host.Prefab("Prefabs/alienMomDie");
+		FirstScene.Sprite(die);
+		simple_anim frames = die.AddComponent<simple_anim>();
+		frames.once = true;
+		frames.frame_quantity = 4;
+		frames.timer1 = false;
+		create_alien_game.obj.GetComponent<create_alien_game>().momDie = die;
+
+		GameObject lists = Host.Prefab(null);
+		lists.name = "duallist";
+		die.AddComponent<level_complete>().killingList = lists;
+		GameObject page = FirstScene.Make("killlist", lists.transform, 0, 0, -60);
+		FirstScene.Sprite(page);
+		c_smooth_rotation turn = page.AddComponent<c_smooth_rotation>();
+		turn.timer1 = false;
+		turn.speed = 140;
+		turn.distAngle = 70;
+		page.AddComponent<kill_list>().rotateScript = turn;
+		lists.AddComponent<c_dual_list_controller>().killlist = page;
+		kill_list_control rows = page.AddComponent<kill_list_control>();
+		rows.rotScript = turn;
+		rows.sprite = new GameObject[6];
+		for (int i = 0; i < 3; i++)
+		{
+			rows.sprite[2 * i] = FirstScene.Make("icon" + i, page.transform, -100, 100 - 60 * i, -1);
+			FirstScene.Sprite(rows.sprite[2 * i]);
+			new_label count = FirstScene.Label("count" + i, page.transform, 60, 100 - 60 * i, 2600, 1);
+			c_numbers number = count.gameObject.AddComponent<c_numbers>();
+			number.type = new int[] { 8, 0, 3 }[i];
+			number.label = count;
+			rows.sprite[2 * i + 1] = count.gameObject;
+		}
+		c_score total = FirstScene.Make("total", page.transform, 0, -150, -1, typeof(c_score)).GetComponent<c_score>();
+		total.countingScore = true;
+		total.pause = true;
+		duallistscore counting = total.gameObject.AddComponent<duallistscore>();
+		counting.rotScript = turn;
+		counting.scoreScript = total;
+	}
+
+	[Fact]
+	public void Job16_BossDeathSavesTheLevelAndTheResultPagesCountAndClose()
+	{
+		PlayToTheBoss(3);
+		c_score.score = 5000000;
+		c_alien_kill_counts.aliensWere[8] = 1;
+		c_alien_kill_counts.aliensWere[0] = 25;
+		c_alien_kill_counts.aliensWereKilled[0] = 20;
+		c_alien_kill_counts.aliensWere[3] = c_alien_kill_counts.aliensWereKilled[3] = 1;
+		c_game.alienMomsHelth = 0; // the last rocket's hit
+
+		Host.Run(1);
+		Assert.Equal(4, c_store.sStore.lvl);
+		Assert.Equal(5003000, c_store.sStore.score);
+		Assert.Contains("<lvl>4</lvl>", File.ReadAllText(Path.Combine(dataDir, "preferences.xml")));
+		Assert.Contains("Try show rate dialog", Host.log);
+		Assert.Equal(0, c_mouse_orbit.timerState);
+		Assert.NotNull(GameObject.Find("killlist"));
+
+		Host.Run(1);
+		Assert.NotNull(GameObject.Find("count1")); // a row with no kills is done at once
+		Assert.Null(GameObject.Find("icon2")); // the next row waits for the counter
+		Host.Run(2);
+		Assert.Equal("*0 / 1", Text("count0"));
+		Assert.Equal("*20 / 25", Text("count1"));
+		Assert.Equal("*1 / 1", Text("count2"));
+		int counted = int.Parse(Text("total"));
+		Assert.InRange(counted, 1, 5002999);
+
+		Host.Tap(512, 384);
+		Frames(2);
+		Assert.Equal("5003000", Text("total")); // closing shows the full score at once
+		Host.Run(1.5f);
+		Assert.Null(GameObject.Find("killlist"));
+		Assert.Null(GameObject.Find("duallist(Clone)"));
+		Assert.Equal(1, c_mouse_orbit.timerState);
+		Assert.Equal(18f, c_game.alienMomsHelth); // level 4 prepared
+		Assert.Equal(0, c_alien_kill_counts.aliensWere[0]);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job16_QuitWhileTheBossDiesKeepsTheLevel()
+	{
+		PlayToTheBoss(2);
+		c_game.alienMomsHelth = 0;
+		Frames(2);
+
+		Application.Quit();
+		Host.Run(1);
+
+		Assert.Null(GameObject.Find("alienMomDie(Clone)"));
+		Assert.Equal(2, c_store.sStore.lvl);
+		Assert.Null(GameObject.Find("killlist"));
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job16_PageClosesOnAFreshPressOnceSettledAndShowsOneAdIn120Seconds()
+	{
+		StartGame();
+		GameObject prefab = FirstScene.HintPage("list09", null);
+		prefab.GetComponent<kill_list>().interstitialZoneIndex = 2;
+		c_smooth_rotation turn = (Object.Instantiate(prefab) as GameObject).GetComponent<c_smooth_rotation>();
+
+		Host.Press(512, 384);
+		Frames(3);
+		Host.Run(1);
+		Host.Release();
+		Frames(2);
+		Assert.Equal(70f, turn.distAngle); // a press begun while it turned does not close it
+
+		Host.Key(KeyCode.Escape);
+		Frames(1);
+		Assert.Equal(71f, turn.distAngle);
+		Assert.Equal(80f, turn.speed);
+		Host.Run(1.5f);
+		Assert.Null(GameObject.Find("list09(Clone)"));
+
+		turn = (Object.Instantiate(prefab) as GameObject).GetComponent<c_smooth_rotation>();
+		Host.Run(1);
+		Host.Tap(512, 384);
+		Assert.Equal(71f, turn.distAngle);
+		Assert.Equal(-80f, turn.speed);
+		Assert.Single(Host.log, "Try show interstitial screen with zone index 2");
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job17_ScoreLabelAndLevelBannerFollowTheGame()
+	{
+		PlayToTheBoss(7);
+		c_score.score = 1234;
+		Frames(1);
+		Assert.Equal("1234", Text("score_label"));
+		Assert.True(c_level_number.lvltext.active); // the drop showed the banner
+		Assert.Equal("7", Text("lvl0"));
+		Renderer digit = GameObject.Find("lvl0").renderer;
+
+		Host.Run(2.5f);
+		Assert.InRange(digit.material.color.a, 0.1f, 0.9f);
+		Host.Run(1);
+		Assert.False(c_level_number.lvltext.active);
+		Assert.Equal(1f, digit.material.color.a);
+
+		c_game.alienMomsHelth = 0;
+		Frames(3);
+		Assert.Equal("8234", Text("score_label"));
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job17_LevelBannerMovesLeftForJapanese()
+	{
+		Host.systemLanguage = SystemLanguage.Japanese;
+		StartGame();
+		Assert.Equal(-72f, c_level_number.lvltext.transform.localPosition.x);
+	}
+
+	[Fact]
+	public void Job17_CloudNumberDrawsOneGlyphACharacter()
+	{
+		StartGame();
+		c_cloud_number cloud = FirstScene.Make("cloud", null, 0, 0, -30, typeof(c_cloud_number)).GetComponent<c_cloud_number>();
+		cloud.text = "+25*";
+		Frames(1);
+
+		Transform t = cloud.transform;
+		Assert.Equal(4, t.childCount);
+		float[] x = { -39, -13, 13, 39 }, cell = { 11, 2, 5, 10 };
+		for (int i = 0; i < 4; i++)
+		{
+			Assert.Equal(x[i], t.GetChild(i).localPosition.x, 3);
+			Assert.Equal(cell[i] / 16f, t.GetChild(i).renderer.material.mainTextureOffset.x, 5);
+		}
+
+		cloud.text = "7";
+		cloud.reStart();
+		Frames(1);
+		Assert.Equal(1, t.childCount);
+		Assert.Equal(13f, t.GetChild(0).localPosition.x, 3);
+		Assert.Equal(7 / 16f, t.GetChild(0).renderer.material.mainTextureOffset.x, 5);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job17_TutorialScoreLabelShowsAPlusAddsNothingAndGoes()
+	{
+		StartGame();
+		GameObject tip = Host.Prefab("Prefabs/score_label_tutorial");
+		tip.AddComponent<c_number_label_tutorial>().labelScript = tip.AddComponent<new_label>();
+		GameObject page = FirstScene.HintPage("list05", typeof(list05));
+		page.AddComponent<AudioSource>();
+		list05 demo = page.GetComponent<list05>();
+		demo.marine = FirstScene.Make("marine", page.transform, 0, -100, -1);
+		demo.finger = FirstScene.Make("finger", page.transform, -150, -200, -3, typeof(c_move));
+		demo.fingerMove = demo.finger.GetComponent<c_move>();
+		demo.subDestroy = Host.Prefab(null);
+		FirstScene.Sprite(demo.subDestroy);
+		demo.subDestroy.AddComponent<complex_anim>();
+		Object.Instantiate(page);
+
+		Host.Run(3);
+		GameObject label = GameObject.Find("score_label_tutorial(Clone)");
+		Assert.Equal("+200", label.GetComponent<GameLabelScript>().text);
+		Vector3 from = label.transform.localPosition;
+		Host.Run(1);
+		Assert.True(label.transform.localPosition.y > from.y + 20);
+		Assert.Equal(0, c_score.score);
+		Host.Run(1.1f);
+		Assert.Null(GameObject.Find("score_label_tutorial(Clone)"));
+		NoExceptions();
+	}
+
+	// One press that slides over the named buttons in turn and is released over the last.
+	static void Slide(params string[] names)
+	{
+		Vector2 p = ScreenOf(GameObject.Find(names[0]));
+		Host.Press(p.x, p.y);
+		Frames(1);
+		foreach (string name in names.Skip(1))
+		{
+			p = ScreenOf(GameObject.Find(name));
+			Host.MoveTo(p.x, p.y);
+			Frames(1);
+		}
+		Host.Release();
+		Frames(2);
+	}
+
+	[Fact]
+	public void Job22_PressSequenceOpensTheDevMenuWithLevelPickerAndFps()
+	{
+		StartGame();
+		Slide("music_on", "sound_on", "play", "music_on", "sound_on");
+
+		Assert.True(load.devMenu);
+		GameObject plus = GameObject.Find("rocketplus");
+		Assert.Same(FirstScene.menu.transform, plus.transform.parent.parent);
+		Assert.Equal(999f, c_store.sStore.gameTime);
+		Assert.True(FirstScene.fps.active);
+		Host.Run(1.5f);
+		Assert.Equal("30", FirstScene.fps.GetComponent<c_fps>().tfps.GetComponent<GameLabelScript>().text);
+
+		Tap(plus);
+		Assert.Equal(2, c_store.sStore.lvl);
+		Assert.Equal(2 / 16f, GameObject.Find("digit0").renderer.material.mainTextureOffset.x);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job22_SequenceWithoutPlayOpensNothing()
+	{
+		StartGame();
+		Slide("music_on", "sound_on", "music_on", "sound_on");
+		Assert.False(load.devMenu);
+		Assert.Null(GameObject.Find("rocketplus"));
+	}
+
+	[Fact]
+	public void Job22_DevLevelStepsOncePerPressWithin1To99()
+	{
+		StartGame();
+		c_store.sStore.lvl = 46;
+		Slide("music_on", "sound_on", "play", "music_on", "sound_on");
+		Vector2 plus = ScreenOf(GameObject.Find("rocketplus"));
+
+		Host.Press(plus.x, plus.y);
+		Frames(4);
+		Host.Release();
+		Frames(1);
+		Assert.Equal(47, c_store.sStore.lvl);
+		Assert.Equal(7 / 16f, GameObject.Find("digit0").renderer.material.mainTextureOffset.x);
+		Assert.Equal(4 / 16f, GameObject.Find("digit1").renderer.material.mainTextureOffset.x);
+
+		c_store.sStore.lvl = 99;
+		Tap("rocketplus");
+		Assert.Equal(99, c_store.sStore.lvl);
+		c_store.sStore.lvl = 1;
+		Tap("rocketminus");
+		Assert.Equal(1, c_store.sStore.lvl);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job22_CoastTapStartsOneBulldozerOnlyInDevMode()
+	{
+		StartGame();
+		for (int i = 0; i < c_store.sStore.tutorials.Length; i++) c_store.sStore.tutorials[i] = true;
+		Tap("play");
+		load.coast_bar = 5;
+		Tap("coast");
+		Assert.False(c_game.buldozer);
+
+		Tap("menu_button");
+		Slide("music_on", "sound_on", "play", "music_on", "sound_on");
+		Tap("play");
+		Tap("coast");
+		Tap("coast");
+
+		Assert.True(c_game.buldozer);
+		Assert.Equal(0, load.coast_bar);
+		Assert.Single(c_game.obj.GetComponentsInChildren<Transform>(), t => t.name == "buldozer(Clone)");
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job25_WatermarkShowsItsTextAndBlinksEvery23Seconds()
+	{
+		StartGame();
+		GameObject mark = FirstScene.Make("notfordestrib", null, 0, 0, -70, typeof(TextMesh));
+		FirstScene.Sprite(mark);
+		mark.AddComponent<notfordestrib>();
+		Frames(1);
+		Assert.Equal("not for distribution\nDallebex Anzhuo copy", mark.GetComponent<TextMesh>().text);
+		Assert.Equal(Color.black, mark.renderer.material.color);
+
+		Host.Run(23.2f);
+		Assert.False(mark.renderer.enabled);
+		Host.Run(19.5f);
+		Assert.False(mark.renderer.enabled);
+		Host.Run(1);
+		Assert.True(mark.renderer.enabled);
+		Host.Run(3);
+		Assert.False(mark.renderer.enabled);
+		NoExceptions();
+	}
+}
