@@ -371,12 +371,11 @@ public class SessionTests : GameTest
 	}
 
 	[Fact]
-	public void PlayerName_RejectsOtherCharactersAndTouchesNoTableRowWithoutAPlace()
+	public void PlayerName_RejectsOtherCharactersAndTouchesNoTableRowBeforeAGameOver()
 	{
 		Saved(1, true);
 		StartGame();
 		Tap("score");
-		c_game_over.currentScorePlace = -1;
 
 		Tap("player_name");
 		iPhoneKeyboard first = iPhoneKeyboard.current;
