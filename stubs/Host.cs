@@ -33,7 +33,6 @@ namespace UnityStandIn
 			Scene.Reset();
 			Resources.Reset();
 			Time.time = Time.deltaTime = Time.realtimeSinceStartup = 0;
-			Time.frameCount = 0;
 			Input.button = Input.buttonDown = Input.buttonUp = false;
 			Input.keys.Clear();
 			pendingButton = false;
@@ -50,7 +49,6 @@ namespace UnityStandIn
 			Time.deltaTime = seconds;
 			Time.time += seconds;
 			Time.realtimeSinceStartup += seconds;
-			Time.frameCount++;
 			Input.buttonDown = pendingButton && !Input.button;
 			Input.buttonUp = !pendingButton && Input.button;
 			Input.button = pendingButton;

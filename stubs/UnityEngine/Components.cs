@@ -110,7 +110,6 @@ namespace UnityEngine
 	public class LineRenderer : Renderer
 	{
 		public Vector3[] positions = new Vector3[2];
-		public void SetVertexCount(int count) { Array.Resize(ref positions, count); }
 		public void SetPosition(int index, Vector3 position) { positions[index] = position; }
 	}
 
@@ -118,7 +117,6 @@ namespace UnityEngine
 	{
 		public string text = "";
 		public float characterSize = 1;
-		public Font font;
 	}
 
 	public class AudioListener : Behaviour
@@ -130,7 +128,6 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1;
-		public float pitch = 1;
 		public bool mute, loop, ignoreListenerVolume;
 		public bool playOnAwake = true;
 		public float time;
@@ -150,7 +147,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 	}
 	public class BoxCollider : Collider
 	{
@@ -162,8 +158,8 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		public Vector3 velocity, angularVelocity, force;
-		public float mass = 1, drag, angularDrag = 0.05f;
+		public Vector3 velocity, force;
+		public float mass = 1, drag;
 		public bool useGravity = true, isKinematic;
 		// Nothing is simulated: an impulse changes the velocity, a force is kept.
 		public void AddForce(Vector3 f, ForceMode mode)
@@ -178,7 +174,7 @@ namespace UnityEngine
 
 	public class ConstantForce : Behaviour
 	{
-		public Vector3 force, relativeForce, torque, relativeTorque;
+		public Vector3 force, relativeForce;
 	}
 
 	public enum ConfigurableJointMotion { Locked, Limited, Free }
@@ -193,7 +189,6 @@ namespace UnityEngine
 	{
 		public Rigidbody connectedBody;
 		public Vector3 axis = Vector3.right;
-		public Vector3 anchor;
 	}
 
 	public class ConfigurableJoint : Joint
@@ -325,9 +320,8 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
 		public float orthographicSize = 5;
-		public float nearClipPlane = 0.3f, farClipPlane = 1000;
+		public float nearClipPlane = 0.3f;
 		public int pixelWidth { get { return Host.screenWidth; } }
 		public int pixelHeight { get { return Host.screenHeight; } }
 

@@ -39,7 +39,6 @@ namespace UnityEngine
 			return copy;
 		}
 		public static void Destroy(Object obj) { Scene.Destroy(obj, false); }
-		public static void Destroy(Object obj, float delay) { Scene.Destroy(obj, false); }
 		public static void DestroyImmediate(Object obj) { Scene.Destroy(obj, true); }
 		public static void DontDestroyOnLoad(Object obj) { }
 		public static Object[] FindObjectsOfType(Type type) { return Scene.FindObjectsOfType(type); }
@@ -55,7 +54,6 @@ namespace UnityEngine
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) { this.name = name; Scene.AddComponent(this, typeof(Transform)); Scene.objects.Add(this); }
-		public GameObject(string name, params Type[] types) : this(name) { foreach (Type t in types) AddComponent(t); }
 
 		public Transform transform { get { return (Transform)components[0]; } }
 		public GameObject gameObject { get { return this; } }

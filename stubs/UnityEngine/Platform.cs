@@ -13,10 +13,9 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float time { get; internal set; }
 		public static float realtimeSinceStartup { get; internal set; }
-		public static int frameCount { get; internal set; }
 	}
 
-	public enum KeyCode { None, Escape, Menu, F1, F2, F3, Return, Space }
+	public enum KeyCode { None, Escape, Menu, F1, F2, F3 }
 
 	public static class Input
 	{
@@ -34,7 +33,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Host.Log(message == null ? "Null" : message.ToString()); }
-		public static void LogError(object message) { Log(message); }
 	}
 
 	public enum RuntimePlatform { OSXEditor, WindowsEditor, IPhonePlayer, Android }
