@@ -68,18 +68,25 @@ public static class FirstScene
 		menu.GetComponent<c_menu>().scoreBoard = scoreBoard;
 	}
 
+	// The coast with its pollution bar (slime and needle), the collider the aliens land on (behind
+	// the coast, which takes the taps) and the 20 points their remains crawl to.
 	static void Coast()
 	{
-		GameObject coast = null;
 		foreach (string name in new string[] { "coast", "coast_wave", "coast_slime", "coast_bar_needle" })
 		{
 			GameObject go = Make(name, null, 0, -354, -5, typeof(object_mass));
 			Sprite(go);
-			if (name == "coast") coast = go;
+			if (name == "coast")
+			{
+				go.AddComponent<c_coast>();
+				go.AddComponent<BoxCollider>().size = new Vector3(1024, 60, 1);
+			}
+			if (name == "coast_slime") go.AddComponent<c_alien_coast>();
 			if (name == "coast_bar_needle") go.transform.localPosition = new Vector3(-1000, 360, -40);
 		}
-		coast.AddComponent<c_coast>();
-		coast.AddComponent<BoxCollider>().size = new Vector3(1024, 60, 1);
+		Make("coast_col", null, 0, -340, 0, typeof(BoxCollider)).GetComponent<BoxCollider>().size = new Vector3(1024, 20, 1);
+		GameObject points = Make("coastPoints", null, 0, 0, 0, typeof(cost_point_mass));
+		for (int i = 1; i <= 20; i++) Make(i.ToString(), points.transform, -440 + 40 * i, -330, -5);
 	}
 
 	public static new_label Label(string name, Transform parent, float x, float y, float size, int type)
@@ -111,6 +118,7 @@ public static class FirstScene
 		return board;
 	}
 
+	// The prefabs the code loads from Resources or holds in its fields.
 	static void Prefabs()
 	{
 		GameObject devMenu = Host.Prefab("Prefabs/devMenu");
@@ -122,32 +130,131 @@ public static class FirstScene
 
 		gamePrefab = Game();
 		menuPrefab = Menu();
+		Enemies();
+		Boats();
 
-		Creature("Prefabs/alien1", typeof(c_alien), typeof(ConstantForce), typeof(Rigidbody));
-		Creature("Prefabs/alien2", typeof(c_alien), typeof(ConstantForce), typeof(Rigidbody));
-		Creature("Prefabs/alien3", typeof(c_alien), typeof(ConstantForce), typeof(Rigidbody));
-		Creature("Prefabs/zigzag", typeof(ConstantForce), typeof(Rigidbody));
-		Creature("Prefabs/alien_torpeda", typeof(ConstantForce), typeof(Rigidbody));
-		foreach (string bird in new string[] { "Prefabs/birdsmall", "Prefabs/birdbig" })
+		foreach (string size in new string[] { "small", "big" })
 		{
-			GameObject go = Creature(bird, typeof(c_sprite), typeof(c_linear_move), typeof(c_bird));
-			go.GetComponent<c_bird>().big = bird.EndsWith("big");
-			c_linear_move fly = go.GetComponent<c_linear_move>();
-			fly.speed = -60;
-			fly.destroyMin = -700;
-			fly.destroyMax = 700;
-		}
-		for (int i = 1; i <= 4; i++)
-		{
-			c_ship ship = Creature("Prefabs/ship" + i, typeof(AudioSource), typeof(c_ship)).GetComponent<c_ship>();
-			ship.shipType = i;
-			ship.sos = ship.audio;
-			ship.audio.playOnAwake = false;
+			GameObject go = Creature("Prefabs/bird" + size, typeof(c_sprite), typeof(c_linear_move), typeof(c_bird));
+			go.GetComponent<c_bird>().big = size == "big";
+			Fly(go, -60);
+			GameObject feather = Host.Prefab("Prefabs/feather_" + size);
+			Sprite(feather);
+			feather.AddComponent<c_feather>();
 		}
 		Creature("Prefabs/dolphinAlpha", typeof(c_linear_move), typeof(c_dolphin));
+		Fly(Creature("Prefabs/serfer", typeof(AudioSource), typeof(c_linear_move), typeof(c_serfer)), -50);
 		GameObject baken = Creature("Prefabs/baken", typeof(Rigidbody), typeof(ConfigurableJoint));
 		baken.collider.enabled = false;
 		Creature("Prefabs/anchor", typeof(Rigidbody), typeof(c_anchor)).rigidbody.isKinematic = true;
+
+		GameObject label = Host.Prefab("Prefabs/score_plus_label");
+		label.AddComponent<c_number_label>().labelScript = label.AddComponent<new_label>();
+		GameObject tip = Host.Prefab("Prefabs/score_label_tutorial");
+		tip.AddComponent<c_number_label_tutorial>().labelScript = tip.AddComponent<new_label>();
+		CoastClocks();
+	}
+
+	// The clock (its hand counts down) with the bulldozer's or the ship's icon, the bulldozer that
+	// clears the coast, and game over: the alien that eats the coast in ten frames, its eye, the two
+	// words and the kill list.
+	static void CoastClocks()
+	{
+		Make("hand", Creature("Prefabs/clock").transform, 0, 0, 0, typeof(c_clock));
+		foreach (string icon in new string[] { "Prefabs/buldozer_ico", "Prefabs/ship_ico" }) Sprite(Host.Prefab(icon));
+		GameObject dozer = Creature("Prefabs/buldozer", typeof(AudioSource), typeof(c_buldozer));
+		dozer.transform.localPosition = new Vector3(600, -330, -20);
+		dozer.GetComponent<c_buldozer>().fire = Make("fire", dozer.transform, 0, 0, 0);
+
+		GameObject over = Creature("Prefabs/game_over", typeof(AudioSource), typeof(c_game_over));
+		over.GetComponent<c_game_over>().killList = Make("killList", over.transform, 0, 0, 0);
+		foreach (string part in new string[] { "eye", "alienfin", "tgame", "tover" }) Sprite(Make(part, over.transform, 0, 0, -1, typeof(object_mass)));
+		for (int i = 0; i < 10; i++) Sprite(Make("alien" + i, over.transform, 0, 0, -1, typeof(object_mass)));
+	}
+
+	// A creature that crosses the screen at speed (units a second, leftwards when negative) and goes past its edges.
+	static void Fly(GameObject go, float speed)
+	{
+		c_linear_move fly = go.GetComponent<c_linear_move>();
+		fly.speed = speed;
+		fly.destroyMin = -700;
+		fly.destroyMax = 700;
+	}
+
+	// The boss's aliens (c_alienend on the falling body, c_alien turning its skin), what is left of a
+	// landed one (ninge), the other enemies and the menu's aliens.
+	static void Enemies()
+	{
+		for (int i = 1; i <= 3; i++)
+		{
+			c_alienend alien = Creature("Prefabs/alien" + i, typeof(ConstantForce), typeof(Rigidbody), typeof(c_alienend)).GetComponent<c_alienend>();
+			alien.real = true;
+			alien.alienType = i;
+			Sprite(Make("skin", alien.transform, 0, 0, 0, typeof(c_alien)));
+			Creature("Prefabs/alien" + i + "m", typeof(Rigidbody), typeof(ConstantForce));
+		}
+		Creature("Prefabs/ninge", typeof(c_move), typeof(c_alien)).GetComponent<c_alien>().ninge = true;
+		Creature("Prefabs/zigzag", typeof(ConstantForce), typeof(Rigidbody), typeof(c_zigzag));
+		Creature("Prefabs/alien_torpeda", typeof(ConstantForce), typeof(Rigidbody), typeof(c_torpeda));
+		Creature("Prefabs/kater_shark", typeof(AudioSource), typeof(c_kater_shark));
+		Creature("Prefabs/alien_plate", typeof(AudioSource), typeof(LineRenderer), typeof(c_plate_move));
+		c_alien_medicine medic = Creature("Prefabs/alien_medicine", typeof(c_move_medic), typeof(c_alien_medicine)).GetComponent<c_alien_medicine>();
+		medic.medicMove = medic.GetComponent<c_move_medic>();
+		medic.trans = medic.transform;
+		Creature("Prefabs/healing_ray", typeof(c_move), typeof(c_healing_ray)).GetComponent<c_move>().destinationPoint = new Vector3(0, 390, 0);
+		Creature("Prefabs/alien_mine", typeof(ConstantForce), typeof(simple_anim), typeof(c_mine)).GetComponent<simple_anim>().reverce = true;
+		Creature("Prefabs/alien_hobot_kurus", typeof(hobot_slayer));
+	}
+
+	// The port ships (a hose, a rocket, the combo cloud of the hose's kills), the helicopter with two
+	// rockets and the rescue submarine that fires five.
+	static void Boats()
+	{
+		c_combo_cloud cloud = Host.Prefab(null).AddComponent<c_combo_cloud>();
+		cloud.name = "combo_cloud";
+		cloud.gameObject.AddComponent<left_side>();
+		cloud.labelScript = Label("number", cloud.transform, 0, 0, 2600, 1);
+		cloud.label = cloud.labelScript.gameObject;
+		cloud.kill = Make("kill", cloud.transform, 0, 30, 0);
+		cloud.bonus = Make("bonus", cloud.transform, 0, 30, 0);
+		for (int i = 1; i <= 4; i++)
+		{
+			c_ship ship = Creature("Prefabs/ship" + i, typeof(AudioSource), typeof(c_ship)).GetComponent<c_ship>();
+			ship.tag = "ship";
+			ship.shipType = i;
+			ship.sos = ship.audio;
+			ship.audio.playOnAwake = false;
+			ship.hobot = Make("hobot", ship.transform, 20, 0, 0);
+			Sprite(ship.hobot);
+			ship.hobot.AddComponent<complex_anim>();
+			ship.cloud = cloud.gameObject;
+			Make("rocket1", ship.transform, 0, 20, 0, typeof(c_rocket), typeof(ConstantForce), typeof(BoxCollider));
+		}
+
+		// The boats that tow a water skater (the boat's third transform), a shark set on some by the game.
+		foreach (string way in new string[] { "LeftRight", "RightLeft" })
+		{
+			c_skater boat = Creature("Prefabs/boat" + way, typeof(AudioSource), typeof(LineRenderer), typeof(c_skater)).GetComponent<c_skater>();
+			boat.left = way == "LeftRight";
+			boat.speed = boat.left ? 60 : -60;
+			boat.shark = false;
+			Make("wake", boat.transform, 0, -10, 0.1f);
+			Sprite(Make("skater", boat.transform, boat.left ? -90 : 90, 0, 0, typeof(AudioSource)));
+		}
+
+		GameObject heli = Creature("Prefabs/helicopter", typeof(c_smooth_rotation), typeof(c_helicopter));
+		heli.GetComponent<c_helicopter>().speed = -40;
+		for (int i = 1; i <= 2; i++) Make("rocket" + i, heli.transform, 20 * i, -10, 0, typeof(c_rocket), typeof(ConstantForce), typeof(BoxCollider));
+
+		c_rocksub sub = Creature("Prefabs/rocksub", typeof(c_rocksub)).GetComponent<c_rocksub>();
+		sub.body = Make("body", sub.transform, 0, 0, 0);
+		sub.top = Make("top", sub.transform, 0, 20, 0);
+		sub.updown = Make("updown", sub.transform, 0, 0, 0);
+		Sprite(sub.updown);
+		sub.updownAnim = sub.updown.AddComponent<complex_anim>();
+		sub.updown.SetActive(false);
+		sub.rocket = Creature(null, typeof(ConstantForce), typeof(Rigidbody), typeof(c_subrocket));
+		sub.rocket.name = "subrocket";
 	}
 
 	public static GameObject Creature(string path, params Type[] components)
@@ -159,7 +266,8 @@ public static class FirstScene
 		return go;
 	}
 
-	// The scene's level banner, the mothership that arrives and drops (its clip's events) and the boss.
+	// The scene's level banner, the mothership that arrives and drops (its clip's events) and the boss
+	// (the rockets' target).
 	static void Mothership()
 	{
 		GameObject banner = Make("lvl", null, 0, 100, -40, typeof(c_level_number));
@@ -176,12 +284,51 @@ public static class FirstScene
 
 		GameObject mom = Make("alienM", null, 0, 330, -8, typeof(create_alien_game));
 		Sprite(mom);
+		mom.AddComponent<BoxCollider>().size = new Vector3(200, 100, 1);
 		create_alien_game boss = mom.GetComponent<create_alien_game>();
-		boss.momDie = Host.Prefab(null);
+		boss.momDie = MomDie();
 		boss.momDieMat = new Material[] { new Material(Shader.Find("SimpleAlpha")), new Material(Shader.Find("SimpleAlpha")), new Material(Shader.Find("SimpleAlpha")) };
 		boss.list11Pref = HintPage("list11", null);
 		boss.list12Pref = HintPage("list12", null);
 		boss.list15Pref = HintPage("list15", null);
+	}
+
+	// The boss's death model: four frames played once, then level_complete opens the result pages: a kill
+	// list with rows (icon, counter) for plates (type 8), kater sharks (0) and medics (3), and the counting score.
+	static GameObject MomDie()
+	{
+		GameObject die = Host.Prefab("Prefabs/alienMomDie");
+		Sprite(die);
+		simple_anim frames = die.AddComponent<simple_anim>();
+		frames.once = true;
+		frames.frame_quantity = 4;
+		frames.timer1 = false;
+		GameObject lists = Host.Prefab(null);
+		lists.name = "duallist";
+		die.AddComponent<level_complete>().killingList = lists;
+		GameObject page = Make("killlist", lists.transform, 0, 0, -60);
+		c_smooth_rotation turn = TurningPage(page);
+		lists.AddComponent<c_dual_list_controller>().killlist = page;
+		kill_list_control rows = page.AddComponent<kill_list_control>();
+		rows.rotScript = turn;
+		rows.sprite = new GameObject[6];
+		for (int i = 0; i < 3; i++)
+		{
+			rows.sprite[2 * i] = Make("icon" + i, page.transform, -100, 100 - 60 * i, -1);
+			Sprite(rows.sprite[2 * i]);
+			new_label count = Label("count" + i, page.transform, 60, 100 - 60 * i, 2600, 1);
+			c_numbers number = count.gameObject.AddComponent<c_numbers>();
+			number.type = new int[] { 8, 0, 3 }[i];
+			number.label = count;
+			rows.sprite[2 * i + 1] = count.gameObject;
+		}
+		c_score total = Make("total", page.transform, 0, -150, -1, typeof(c_score)).GetComponent<c_score>();
+		total.countingScore = true;
+		total.pause = true;
+		duallistscore counting = total.gameObject.AddComponent<duallistscore>();
+		counting.rotScript = turn;
+		counting.scoreScript = total;
+		return die;
 	}
 
 	// The main menu: play, new game, score board, more games, and the sound and music icon pairs.
@@ -220,11 +367,11 @@ public static class FirstScene
 		c_score score = Make("score_label", g.transform, 300, 340, -40, typeof(c_score)).GetComponent<c_score>();
 		score.size = 2600;
 
-		game.list1Pref = HintPage("list01", null);
+		game.list1Pref = List01Page();
 		game.list2Pref = List02Page();
 		game.list3Pref = HintPage("list03", null);
 		game.list4Pref = HintPage("list04", null);
-		game.list5Pref = HintPage("list05", null);
+		game.list5Pref = List05Page();
 		game.list6Pref = HintPage("list06", null);
 		game.list7Pref = HintPage("list07", null);
 		game.list8Pref = HintPage("list08", null);
@@ -236,20 +383,60 @@ public static class FirstScene
 		return g;
 	}
 
-	// A hint page: it turns in, pauses the game and closes on a tap (kill_list); script is its own demo, if any.
-	public static GameObject HintPage(string name, Type script)
+	// A page that turns in and closes on a tap (kill_list).
+	static c_smooth_rotation TurningPage(GameObject page)
 	{
-		GameObject page = Host.Prefab(null);
-		page.name = name;
-		page.transform.localPosition = new Vector3(0, 0, -60);
 		Sprite(page);
 		c_smooth_rotation turn = page.AddComponent<c_smooth_rotation>();
 		turn.timer1 = false;
 		turn.speed = 140;
 		turn.distAngle = 70;
 		page.AddComponent<kill_list>().rotateScript = turn;
+		return turn;
+	}
+
+	// A hint page: it turns in, pauses the game and closes on a tap; script is its own demo, if any.
+	public static GameObject HintPage(string name, Type script)
+	{
+		GameObject page = Host.Prefab(null);
+		page.name = name;
+		page.transform.localPosition = new Vector3(0, 0, -60);
+		TurningPage(page);
 		page.AddComponent<pause_game>();
 		if (script != null) page.AddComponent(script);
+		return page;
+	}
+
+	// The dolphin hint: dolphins that swim by on the page's own clock and a finger that taps each.
+	static GameObject List01Page()
+	{
+		GameObject page = HintPage("list01", typeof(list01));
+		list01 demo = page.GetComponent<list01>();
+		demo.finger = Make("finger", page.transform, 0, -100, -2);
+		Sprite(demo.finger);
+		demo.dolpPref = Host.Prefab(null);
+		demo.dolpPref.name = "dolphin";
+		Sprite(demo.dolpPref);
+		demo.dolpPref.AddComponent<c_linear_move>().timer1 = false;
+		demo.dolpPref.GetComponent<c_linear_move>().speed = -100;
+		demo.dolpPref.AddComponent<c_dolphin>().timer1 = false;
+		return page;
+	}
+
+	// The alien submarine hint: a submarine that comes up, a finger that taps it, its wreck and score.
+	static GameObject List05Page()
+	{
+		GameObject page = HintPage("list05", typeof(list05));
+		page.AddComponent<AudioSource>();
+		list05 demo = page.GetComponent<list05>();
+		demo.marine = Make("marine", page.transform, 0, -100, -1);
+		Sprite(demo.marine);
+		demo.finger = Make("finger", page.transform, -150, -200, -3, typeof(c_move), typeof(c_finger_tap));
+		Sprite(demo.finger);
+		demo.fingerMove = demo.finger.GetComponent<c_move>();
+		demo.subDestroy = Host.Prefab(null);
+		Sprite(demo.subDestroy);
+		demo.subDestroy.AddComponent<complex_anim>();
 		return page;
 	}
 

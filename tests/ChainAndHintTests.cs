@@ -126,7 +126,6 @@ public class ChainAndHintTests : GameTest
 		StartGame();
 		GameObject anchor = Object.Instantiate(Resources.Load("Prefabs/anchor")) as GameObject;
 		GameObject mom = create_alien_game.obj;
-		mom.AddComponent<BoxCollider>();
 		Collider baken = (Object.Instantiate(Resources.Load("Prefabs/baken")) as GameObject).collider;
 
 		Host.Trigger("OnTriggerEnter", anchor.collider, baken);
@@ -236,17 +235,7 @@ public class ChainAndHintTests : GameTest
 	public void Job18_DolphinPageTapsEachDolphinPastTheMiddleAndSendsANewOne()
 	{
 		StartGame();
-		GameObject dolphin = Host.Prefab(null);
-		FirstScene.Sprite(dolphin);
-		dolphin.AddComponent<c_linear_move>().timer1 = false;
-		dolphin.GetComponent<c_linear_move>().speed = -100;
-		dolphin.AddComponent<c_dolphin>().timer1 = false;
-		GameObject prefab = FirstScene.HintPage("list01", typeof(list01));
-		list01 hint = prefab.GetComponent<list01>();
-		hint.finger = FirstScene.Make("finger", prefab.transform, 0, -100, -2);
-		FirstScene.Sprite(hint.finger);
-		hint.dolpPref = dolphin;
-		list01 demo = (Object.Instantiate(prefab) as GameObject).GetComponent<list01>();
+		list01 demo = (Object.Instantiate(FirstScene.gamePrefab.GetComponent<c_game>().list1Pref) as GameObject).GetComponent<list01>();
 		Frames(1);
 		GameObject first = demo.dolpfine;
 		Assert.InRange(first.transform.localPosition.x, 220, 230);

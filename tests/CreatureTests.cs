@@ -1,6 +1,5 @@
 // Jobs 12 to 14: enemies tapped for points, port ships and rockets, animals and beach life, in a
-// running level (the menu's play tapped) with the creatures' prefabs as the editor holds them.
-using System;
+// running level (the menu's play tapped) with the creatures' prefabs as FirstScene holds them.
 using System.Linq;
 using UnityEngine;
 using UnityStandIn;
@@ -9,86 +8,19 @@ using Object = UnityEngine.Object;
 
 public class CreatureTests : GameTest
 {
-	static GameObject Prefab(string path, params Type[] types) { return FirstScene.Creature(path, types); }
-
-	// The prefabs the level loads, under their Resources paths (registered after the first scene's).
-	static void Prefabs()
-	{
-		GameObject label = Host.Prefab("Prefabs/score_plus_label");
-		label.AddComponent<c_number_label>().labelScript = label.AddComponent<new_label>();
-		for (int i = 1; i <= 3; i++)
-		{
-			c_alienend alien = Prefab("Prefabs/alien" + i, typeof(ConstantForce), typeof(Rigidbody), typeof(c_alienend)).GetComponent<c_alienend>();
-			alien.real = true;
-			alien.alienType = i;
-			FirstScene.Sprite(FirstScene.Make("skin", alien.transform, 0, 0, 0, typeof(c_alien)));
-		}
-		Prefab("Prefabs/zigzag", typeof(ConstantForce), typeof(Rigidbody), typeof(c_zigzag));
-		Prefab("Prefabs/alien_torpeda", typeof(ConstantForce), typeof(Rigidbody), typeof(c_torpeda));
-		Prefab("Prefabs/kater_shark", typeof(AudioSource), typeof(c_kater_shark));
-		Prefab("Prefabs/alien_plate", typeof(AudioSource), typeof(LineRenderer), typeof(c_plate_move));
-		c_alien_medicine medic = Prefab("Prefabs/alien_medicine", typeof(c_move_medic), typeof(c_alien_medicine)).GetComponent<c_alien_medicine>();
-		medic.medicMove = medic.GetComponent<c_move_medic>();
-		medic.trans = medic.transform;
-		Prefab("Prefabs/alien_mine", typeof(ConstantForce), typeof(simple_anim), typeof(c_mine)).GetComponent<simple_anim>().reverce = true;
-		Prefab("Prefabs/alien_hobot_kurus", typeof(hobot_slayer));
-		Prefab("Prefabs/healing_ray", typeof(c_move), typeof(c_healing_ray)).GetComponent<c_move>().destinationPoint = new Vector3(0, 390, 0);
-		Prefab("Prefabs/birdbig", typeof(c_sprite), typeof(c_linear_move), typeof(c_bird));
-		Prefab("Prefabs/feather_big", typeof(c_feather));
-		Prefab("Prefabs/serfer", typeof(AudioSource), typeof(c_linear_move), typeof(c_serfer));
-		GameObject heli = Prefab("Prefabs/helicopter", typeof(c_smooth_rotation), typeof(c_helicopter));
-		heli.GetComponent<c_helicopter>().speed = -40;
-		for (int i = 1; i <= 2; i++) FirstScene.Make("rocket" + i, heli.transform, 20 * i, -10, 0, typeof(c_rocket), typeof(ConstantForce), typeof(BoxCollider));
-		GameObject sub = Prefab("Prefabs/rocksub", typeof(c_rocksub));
-		c_rocksub rs = sub.GetComponent<c_rocksub>();
-		rs.body = FirstScene.Make("body", sub.transform, 0, 0, 0);
-		rs.top = FirstScene.Make("top", sub.transform, 0, 20, 0);
-		rs.updown = FirstScene.Make("updown", sub.transform, 0, 0, 0);
-		FirstScene.Sprite(rs.updown);
-		rs.updownAnim = rs.updown.AddComponent<complex_anim>();
-		rs.updown.SetActive(false);
-		rs.rocket = Prefab(null, typeof(ConstantForce), typeof(Rigidbody), typeof(c_subrocket));
-		rs.rocket.name = "subrocket";
-		GameObject cloud = Host.Prefab(null);
-		c_combo_cloud combo = cloud.AddComponent<c_combo_cloud>();
-		cloud.AddComponent<left_side>();
-		combo.labelScript = FirstScene.Label("number", cloud.transform, 0, 0, 2600, 1);
-		combo.label = combo.labelScript.gameObject;
-		combo.kill = FirstScene.Make("kill", cloud.transform, 0, 30, 0);
-		combo.bonus = FirstScene.Make("bonus", cloud.transform, 0, 30, 0);
-		for (int i = 1; i <= 4; i++)
-		{
-			GameObject ship = Prefab("Prefabs/ship" + i, typeof(AudioSource), typeof(c_ship));
-			ship.tag = "ship";
-			c_ship s = ship.GetComponent<c_ship>();
-			s.shipType = i;
-			s.sos = ship.audio;
-			ship.audio.playOnAwake = false;
-			s.hobot = FirstScene.Make("hobot", ship.transform, 20, 0, 0);
-			FirstScene.Sprite(s.hobot);
-			s.hobot.AddComponent<complex_anim>();
-			s.cloud = cloud;
-			FirstScene.Make("rocket1", ship.transform, 0, 20, 0, typeof(c_rocket), typeof(ConstantForce), typeof(BoxCollider));
-		}
-	}
-
 	static void Play()
 	{
 		StartGame();
-		Prefabs();
 		c_store.sStore.lvl = 2;
 		for (int i = 0; i < c_store.sStore.tutorials.Length; i++) c_store.sStore.tutorials[i] = true;
 		Tap("play");
 	}
 
-	// The mothership once dropped (with the collider it has in the editor, and a drawn death model).
+	// The mothership once dropped.
 	static GameObject Mom()
 	{
-		GameObject die = create_alien_game.obj.GetComponent<create_alien_game>().momDie;
-		if (die.renderer == null) FirstScene.Sprite(die);
 		for (int i = 0; i < 600 && !create_alien_game.obj.active; i++) Frames(1);
 		Assert.True(create_alien_game.obj.active);
-		if (create_alien_game.obj.collider == null) create_alien_game.obj.AddComponent<BoxCollider>().size = new Vector3(200, 100, 1);
 		return create_alien_game.obj;
 	}
 
@@ -467,7 +399,7 @@ public class CreatureTests : GameTest
 	{
 		Play();
 		Mom();
-		GameObject coast = FirstScene.Make("coast_col", null, 0, -330, -5, typeof(BoxCollider));
+		GameObject coast = GameObject.Find("coast_col");
 		GameObject palm = FirstScene.Make("palm", null, -450, -300, -5, typeof(c_palm));
 		c_girl_sit girl = FirstScene.Make("girl", null, 0, -300, -5, typeof(c_girl_sit)).GetComponent<c_girl_sit>();
 		girl.drinkPref = Host.Prefab(null);

@@ -29,14 +29,6 @@ public class GameSessionTests : GameTest
 
 	static void UntilDrop() { Assert.True(RunUntil(() => create_alien_game.obj.active, 12)); }
 
-	// A prefab with a child that carries the components (clock hand, bulldozer fire).
-	static GameObject WithChild(string path, string child, params Type[] components)
-	{
-		GameObject go = FirstScene.Creature(path);
-		FirstScene.Make(child, go.transform, 0, 0, 0, components);
-		return go;
-	}
-
 	[Fact]
 	public void Job9_LevelOneSessionRunsTheMothershipTimelineAndHintPages()
 	{
@@ -165,9 +157,6 @@ public class GameSessionTests : GameTest
 	public void Job9_HelicopterAtNinetySecondsAndShipClockOnLevelFourHoldsShipsBack()
 	{
 		StartGame();
-		WithChild("Prefabs/clock", "hand", typeof(c_clock));
-		FirstScene.Creature("Prefabs/helicopter", typeof(c_helicopter));
-		FirstScene.Creature("Prefabs/alien_plate", typeof(AudioSource), typeof(LineRenderer), typeof(c_plate_move));
 		Play(4, 16);
 
 		// One port ship at a time on this level, none while the clock runs.
@@ -278,13 +267,6 @@ public class GameSessionTests : GameTest
 	public void Job10_BossLooksDamagedCallsTheMedicAndDiesForAThousandALevel()
 	{
 		StartGame();
-		GameObject medic = FirstScene.Creature("Prefabs/alien_medicine", typeof(c_move_medic), typeof(c_alien_medicine));
-		medic.GetComponent<c_alien_medicine>().medicMove = medic.GetComponent<c_move_medic>();
-		medic.GetComponent<c_alien_medicine>().trans = medic.transform;
-		GameObject label = FirstScene.Creature("Prefabs/score_plus_label", typeof(new_label), typeof(c_number_label));
-		label.GetComponent<c_number_label>().labelScript = label.GetComponent<new_label>();
-		// The death model as the editor holds it, with a renderer (FirstScene's has none).
-		create_alien_game.obj.GetComponent<create_alien_game>().momDie = FirstScene.Creature(null);
 		Play(3, 15);
 		UntilDrop();
 		GameObject boss = create_alien_game.obj;
@@ -305,7 +287,7 @@ public class GameSessionTests : GameTest
 		c_game.alienMomsHelth = 0;
 		Frames(2);
 		Assert.False(boss.active || create_alien_game.alienMomAlive);
-		Renderer die = c_game.obj.GetComponentsInChildren<Renderer>().Single(r => r.name == "prefab(Clone)");
+		Renderer die = c_game.obj.GetComponentsInChildren<Renderer>().Single(r => r.name == "alienMomDie(Clone)");
 		Assert.Same(boss.GetComponent<create_alien_game>().momDieMat[0], die.sharedMaterial);
 		c_number_label award = Object.FindObjectsOfType(typeof(c_number_label)).Cast<c_number_label>().Single(l => l.isMom);
 		Assert.Equal(3000, award.score);
@@ -318,8 +300,6 @@ public class GameSessionTests : GameTest
 	public void Job10_MenuAlienDropsAliensAndADevTapKillsTheBoss()
 	{
 		StartGame();
-		for (int i = 1; i <= 3; i++) FirstScene.Creature("Prefabs/alien" + i + "m", typeof(Rigidbody), typeof(ConstantForce));
-		FirstScene.Creature("Prefabs/alienMomDie", typeof(level_complete));
 		GameObject deco = FirstScene.Button("alienDeco", null, 0, 250, 100, 100, typeof(create_alien));
 
 		Host.Run(1.1f);
@@ -339,16 +319,7 @@ public class GameSessionTests : GameTest
 	public void Job15_LandedAliensFillTheCoastBarAndTheClockSendsTheBulldozer()
 	{
 		StartGame();
-		WithChild("Prefabs/clock", "hand", typeof(c_clock));
-		GameObject dozer = WithChild("Prefabs/buldozer", "fire");
-		dozer.AddComponent<AudioSource>();
-		dozer.AddComponent<c_buldozer>().fire = dozer.transform.GetChild(0).gameObject;
-		dozer.transform.localPosition = new Vector3(600, -330, -20);
-		FirstScene.Creature("Prefabs/ninge", typeof(c_move), typeof(c_alien)).GetComponent<c_alien>().ninge = true;
-		object_mass.mas["coast_slime"].AddComponent<c_alien_coast>();
-		GameObject points = FirstScene.Make("coastPoints", null, 0, 0, 0, typeof(cost_point_mass));
-		for (int i = 1; i <= 20; i++) FirstScene.Make(i.ToString(), points.transform, -440 + 40 * i, -330, -5);
-		Collider coast = FirstScene.Make("coast_col", null, 0, -340, 0, typeof(BoxCollider)).collider;
+		Collider coast = GameObject.Find("coast_col").collider;
 		Play(2);
 		UntilDrop();
 
@@ -386,11 +357,6 @@ public class GameSessionTests : GameTest
 	public void Job15_FullCoastEndsTheGameAndTheScoreTakesItsRowInTheTable()
 	{
 		StartGame();
-		GameObject over = FirstScene.Creature("Prefabs/game_over", typeof(AudioSource), typeof(c_game_over));
-		c_game_over overScript = over.GetComponent<c_game_over>();
-		overScript.killList = FirstScene.Make("killList", over.transform, 0, 0, 0);
-		foreach (string part in new[] { "eye", "alienfin", "tgame", "tover" }.Concat(Enumerable.Range(0, 10).Select(i => "alien" + i)))
-			FirstScene.Sprite(FirstScene.Make(part, over.transform, 0, 0, -1, typeof(object_mass)));
 		Play(2);
 		Frames(1);
 		c_store.sStore.name = "Tester";

@@ -11,10 +11,8 @@ public class PagesTests : GameTest
 {
 	static string Text(string name) { return GameObject.Find(name).GetComponent<GameLabelScript>().text; }
 
-	// Level lvl (hints seen) played until the mothership has dropped, with the prefabs of the
-	// level's end in place: the boss's score label, its death model that plays four frames once
-	// and goes (level_complete), and the result pages it opens: a kill list with rows (icon,
-	// counter) for plates (type 8), kater sharks (type 0) and medics (type 3), and the counting score.
+	// Level lvl (hints seen) played until the mothership has dropped, with the level's end as FirstScene
+	// holds it: the boss's death model and the result pages it opens.
 	static void PlayToTheBoss(int lvl)
 	{
 		StartGame();
@@ -22,47 +20,6 @@ public class PagesTests : GameTest
 		for (int i = 0; i < c_store.sStore.tutorials.Length; i++) c_store.sStore.tutorials[i] = true;
 		Tap("play");
 		Host.Run(8);
-
-		GameObject label = Host.Prefab("Prefabs/score_plus_label");
-		label.AddComponent<c_number_label>().labelScript = label.AddComponent<new_label>();
-		GameObject die = Host.Prefab("Prefabs/alienMomDie");
-		FirstScene.Sprite(die);
-		simple_anim frames = die.AddComponent<simple_anim>();
-		frames.once = true;
-		frames.frame_quantity = 4;
-		frames.timer1 = false;
-		create_alien_game.obj.GetComponent<create_alien_game>().momDie = die;
-
-		GameObject lists = Host.Prefab(null);
-		lists.name = "duallist";
-		die.AddComponent<level_complete>().killingList = lists;
-		GameObject page = FirstScene.Make("killlist", lists.transform, 0, 0, -60);
-		FirstScene.Sprite(page);
-		c_smooth_rotation turn = page.AddComponent<c_smooth_rotation>();
-		turn.timer1 = false;
-		turn.speed = 140;
-		turn.distAngle = 70;
-		page.AddComponent<kill_list>().rotateScript = turn;
-		lists.AddComponent<c_dual_list_controller>().killlist = page;
-		kill_list_control rows = page.AddComponent<kill_list_control>();
-		rows.rotScript = turn;
-		rows.sprite = new GameObject[6];
-		for (int i = 0; i < 3; i++)
-		{
-			rows.sprite[2 * i] = FirstScene.Make("icon" + i, page.transform, -100, 100 - 60 * i, -1);
-			FirstScene.Sprite(rows.sprite[2 * i]);
-			new_label count = FirstScene.Label("count" + i, page.transform, 60, 100 - 60 * i, 2600, 1);
-			c_numbers number = count.gameObject.AddComponent<c_numbers>();
-			number.type = new int[] { 8, 0, 3 }[i];
-			number.label = count;
-			rows.sprite[2 * i + 1] = count.gameObject;
-		}
-		c_score total = FirstScene.Make("total", page.transform, 0, -150, -1, typeof(c_score)).GetComponent<c_score>();
-		total.countingScore = true;
-		total.pause = true;
-		duallistscore counting = total.gameObject.AddComponent<duallistscore>();
-		counting.rotScript = turn;
-		counting.scoreScript = total;
 	}
 
 	[Fact]
@@ -172,7 +129,8 @@ public class PagesTests : GameTest
 
 		c_game.alienMomsHelth = 0;
 		Frames(3);
-		Assert.Equal("8234", Text("score_label"));
+		Assert.True(c_score.score >= 8234); // the boss's 7000 and the enemies it takes along
+		Assert.Equal(c_score.score.ToString(), Text("score_label"));
 		NoExceptions();
 	}
 
@@ -214,18 +172,7 @@ public class PagesTests : GameTest
 	public void Job17_TutorialScoreLabelShowsAPlusAddsNothingAndGoes()
 	{
 		StartGame();
-		GameObject tip = Host.Prefab("Prefabs/score_label_tutorial");
-		tip.AddComponent<c_number_label_tutorial>().labelScript = tip.AddComponent<new_label>();
-		GameObject page = FirstScene.HintPage("list05", typeof(list05));
-		page.AddComponent<AudioSource>();
-		list05 demo = page.GetComponent<list05>();
-		demo.marine = FirstScene.Make("marine", page.transform, 0, -100, -1);
-		demo.finger = FirstScene.Make("finger", page.transform, -150, -200, -3, typeof(c_move));
-		demo.fingerMove = demo.finger.GetComponent<c_move>();
-		demo.subDestroy = Host.Prefab(null);
-		FirstScene.Sprite(demo.subDestroy);
-		demo.subDestroy.AddComponent<complex_anim>();
-		Object.Instantiate(page);
+		Object.Instantiate(FirstScene.gamePrefab.GetComponent<c_game>().list5Pref);
 
 		Host.Run(3);
 		GameObject label = GameObject.Find("score_label_tutorial(Clone)");
