@@ -8,14 +8,6 @@ using Object = UnityEngine.Object;
 
 public class CreatureTests : GameTest
 {
-	static void Play()
-	{
-		StartGame();
-		c_store.sStore.lvl = 2;
-		for (int i = 0; i < c_store.sStore.tutorials.Length; i++) c_store.sStore.tutorials[i] = true;
-		Tap("play");
-	}
-
 	// The mothership once dropped.
 	static GameObject Mom()
 	{
@@ -42,7 +34,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Job12_TappedZigzagDiesAndScoresThroughItsNumberLabel()
 	{
-		Play();
+		PlayLevel(2);
 		Mom();
 		GameObject zigzag = Spawn("Prefabs/zigzag", "alien_zigzag1", 0, 100);
 		int count = create_alien_game.alienCount, score = c_score.score;
@@ -68,7 +60,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Job12_EachEnemyScoresItsPointsAndTapsWithinTheComboTimeMultiply()
 	{
-		Play();
+		PlayLevel(2);
 		Mom();
 		GameObject torpeda = Spawn("Prefabs/alien_torpeda", "torpeda1", -200, 100);
 		GameObject shark = Spawn("Prefabs/kater_shark", "kater_shark", -100, -100);
@@ -102,7 +94,7 @@ public class CreatureTests : GameTest
 	public void Job12_MothershipDeathClearsEnemiesForPointsAndItsLabelStartsNoCombo()
 	{
 		load.oneShoot = true;
-		Play();
+		PlayLevel(2);
 		GameObject mom = Mom();
 		c_ship ship = Ship();
 		GameObject zigzag = Spawn("Prefabs/zigzag", "alien_zigzag1", -200, 100);
@@ -123,7 +115,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Job13_TappedShipFiresItsRocketWhichHitsTheMothership()
 	{
-		Play();
+		PlayLevel(2);
 		GameObject mom = Mom();
 		c_ship ship = Ship();
 		GameObject rocket = Child(ship.gameObject, "rocket1");
@@ -151,7 +143,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Job14_TappedDolphinTurnsIntoADancingDolphin()
 	{
-		Play();
+		PlayLevel(2);
 		GameObject dolphin = Spawn("Prefabs/dolphinAlpha", "dolphin1", 100, -150);
 		Assert.Equal("dolphin", dolphin.name);
 
@@ -171,7 +163,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Mine_TapArmsItOnceAndItsBlastSinksAShip()
 	{
-		Play();
+		PlayLevel(2);
 		Mom();
 		c_ship ship = Ship();
 		GameObject mine = Spawn("Prefabs/alien_mine", "mine_t1", 0, 0);
@@ -197,7 +189,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Ship_SunkByATorpedoReleasesAliensUpToTwentyInPlay()
 	{
-		Play();
+		PlayLevel(2);
 		Mom();
 		c_ship ship = Ship();
 		GameObject torpeda = Spawn("Prefabs/alien_torpeda", "torpeda1", 0, 300);
@@ -220,7 +212,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Ship_HoseSucksAliensForFiftyEachAndTwentyEarnTheCloudsBonus()
 	{
-		Play();
+		PlayLevel(2);
 		Mom();
 		c_ship ship = Ship();
 		GameObject[] aliens = Enumerable.Range(0, 20).Select(i => Spawn("Prefabs/alien1", "alien", -300 + 30 * i, 200)).ToArray();
@@ -253,7 +245,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Helicopter_FiresOneRocketAPressUntilItHasNone()
 	{
-		Play();
+		PlayLevel(2);
 		Mom();
 		GameObject heli = Spawn("Prefabs/helicopter", "helicopter1", 300, 0);
 		GameObject rocket1 = Child(heli, "rocket1"), rocket2 = Child(heli, "rocket2");
@@ -279,7 +271,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void HoseKiller_TakesTheShipsHoseForFiftyHitPointsThenLeaves()
 	{
-		Play();
+		PlayLevel(2);
 		Mom();
 		c_ship ship = Ship();
 		c_game.negative_group = true;
@@ -304,7 +296,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Medic_HealsTheMothershipWithThreeRaysACycleUpToItsMaximum()
 	{
-		Play();
+		PlayLevel(2);
 		GameObject mom = Mom();
 		c_ship ship = Ship();
 		GameObject rocket = Child(ship.gameObject, "rocket1");
@@ -327,7 +319,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Bird_TappedBurstsIntoThreeFeathersThatFadeAway()
 	{
-		Play();
+		PlayLevel(2);
 		GameObject bird = Spawn("Prefabs/birdbig", "bird1", 0, 100);
 		int animals = c_game.animalsAndRestCount;
 
@@ -346,7 +338,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Surfer_TapTurnsItAroundOrFreesTheAlienAboardForFifty()
 	{
-		Play();
+		PlayLevel(2);
 		Mom();
 		GameObject surfer = Spawn("Prefabs/serfer", "serfer1", 0, -100);
 		c_linear_move move = surfer.GetComponent<c_linear_move>();
@@ -378,7 +370,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void RescueSub_ComesAtTheScoreCapAndFiresFiveRocketsThatTakeAFifthEach()
 	{
-		Play();
+		PlayLevel(2);
 		GameObject mom = Mom();
 		c_score.score = 100001;
 		Frames(1);
@@ -397,7 +389,7 @@ public class CreatureTests : GameTest
 	[Fact]
 	public void Mine_BlastOnTheCoastDropsThePalmsNutAtTheLeftAndKillsTheGirlAtTheCentre()
 	{
-		Play();
+		PlayLevel(2);
 		Mom();
 		GameObject coast = GameObject.Find("coast_col");
 		GameObject palm = FirstScene.Make("palm", null, -450, -300, -5, typeof(c_palm));

@@ -42,6 +42,15 @@ public abstract class GameTest : IDisposable
 		Host.Frame(Step);
 	}
 
+	// The menu's play button tapped for a game on this level, its hint pages already seen.
+	protected static void PlayLevel(int lvl)
+	{
+		StartGame();
+		c_store.sStore.lvl = lvl;
+		for (int i = 0; i < c_store.sStore.tutorials.Length; i++) c_store.sStore.tutorials[i] = true;
+		Tap("play");
+	}
+
 	protected static void Frames(int count) { for (int i = 0; i < count; i++) Host.Frame(Step); }
 
 	// The screen point over an object (camera at 0,0 looking along z, one unit a pixel).

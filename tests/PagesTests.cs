@@ -15,10 +15,7 @@ public class PagesTests : GameTest
 	// holds it: the boss's death model and the result pages it opens.
 	static void PlayToTheBoss(int lvl)
 	{
-		StartGame();
-		c_store.sStore.lvl = lvl;
-		for (int i = 0; i < c_store.sStore.tutorials.Length; i++) c_store.sStore.tutorials[i] = true;
-		Tap("play");
+		PlayLevel(lvl);
 		Host.Run(8);
 	}
 
@@ -259,9 +256,7 @@ public class PagesTests : GameTest
 	[Fact]
 	public void Job22_CoastTapStartsOneBulldozerOnlyInDevMode()
 	{
-		StartGame();
-		for (int i = 0; i < c_store.sStore.tutorials.Length; i++) c_store.sStore.tutorials[i] = true;
-		Tap("play");
+		PlayLevel(1);
 		load.coast_bar = 5;
 		Tap("coast");
 		Assert.False(c_game.buldozer);

@@ -236,10 +236,7 @@ public class TextAndSpriteTests : GameTest
 	[Fact]
 	public void Job23_BirdSentFromTheLeftCarriesAMirroredQuad()
 	{
-		StartGame();
-		c_store.sStore.lvl = 2;
-		for (int i = 0; i < c_store.sStore.tutorials.Length; i++) c_store.sStore.tutorials[i] = true;
-		Tap("play");
+		PlayLevel(2);
 		c_sprite bird = null;
 		for (int i = 0; i < 900 && bird == null; i++)
 		{
