@@ -8,7 +8,8 @@ using Object = UnityEngine.Object;
 
 public class ChainAndHintTests : GameTest
 {
-	static void PlayLevel(int level)
+	// A game on this level whose hint pages have not been seen.
+	static void PlayFresh(int level)
 	{
 		StartGame();
 		c_store.sStore.lvl = level;
@@ -43,7 +44,7 @@ public class ChainAndHintTests : GameTest
 	[Fact]
 	public void Job11_DragOnFreeWaterLaysAnAnchoredChainThatABuoyAttackBreaks()
 	{
-		PlayLevel(2);
+		PlayFresh(2);
 
 		Host.Drag(300, 250, 420, 410);
 
@@ -81,7 +82,7 @@ public class ChainAndHintTests : GameTest
 	[Fact]
 	public void Job11_PressesThatLayNoChain()
 	{
-		PlayLevel(1);
+		PlayFresh(1);
 
 		// Level 1: blocked until the buoy hint page (list02) has been closed.
 		Host.Drag(300, 250, 500, 250);
@@ -154,7 +155,7 @@ public class ChainAndHintTests : GameTest
 	[Fact]
 	public void Job18_BuoyHintPullsItsOwnChainWithTheFingerInEachLoop()
 	{
-		PlayLevel(2);
+		PlayFresh(2);
 		Host.Drag(300, 250, 500, 250);
 		GameObject chain = create_baken.empty_rotator, anchor = c_unempty.anchor;
 		GameObject[] baken = (GameObject[])c_unempty.baken.Clone();
@@ -198,7 +199,7 @@ public class ChainAndHintTests : GameTest
 	[Fact]
 	public void Job18_HintPagePausesBodiesAndSoundsAndRestoresThem()
 	{
-		PlayLevel(2);
+		PlayFresh(2);
 		Frames(150); // the mothership has arrived
 		Host.Drag(300, 250, 500, 250);
 		Rigidbody buoy = c_unempty.baken[0].rigidbody, anchor = c_unempty.anchor.rigidbody;
