@@ -194,14 +194,15 @@ namespace UnityStandIn
 		}
 
 		static readonly FieldInfo[] none = new FieldInfo[0];
-		// Scripts copy their serialized fields (public or [SerializeField], not [NonSerialized]); built-in components all their state.
+		// Scripts copy their serialized fields (public or [SerializeField]); built-in components all their state but
+		// what belongs to the original alone (its own material or mesh copy, what it is playing). [NonSerialized] is never copied.
 		static void CopyFields(object from, object to, Type type, Dictionary<Object, Object> map, bool all)
 		{
 			for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (t == typeof(Object) || f.IsInitOnly) continue;
-					if (!all && (f.IsNotSerialized || !(f.IsPublic || f.IsDefined(typeof(SerializeField))))) continue;
+					if (t == typeof(Object) || f.IsInitOnly || f.IsNotSerialized) continue;
+					if (!all && !(f.IsPublic || f.IsDefined(typeof(SerializeField)))) continue;
 					if (t == typeof(Transform) && (f.Name == "parentTransform" || f.Name == "children")) continue;
 					f.SetValue(to, CopyValue(f.GetValue(from), map, 0));
 				}

@@ -74,7 +74,7 @@ namespace UnityEngine
 	public class MeshFilter : Component
 	{
 		public Mesh sharedMesh;
-		bool own;
+		[NonSerialized] bool own;
 		// As in Unity, the first read gives this filter its own copy of the shared mesh.
 		public Mesh mesh
 		{
@@ -93,7 +93,7 @@ namespace UnityEngine
 		public bool castShadows = true;
 		public bool receiveShadows = true;
 		Material shared;
-		bool own;
+		[NonSerialized] bool own;
 		public Material sharedMaterial { get { return shared; } set { shared = value; own = false; } }
 		// As in Unity, the first read gives this renderer its own copy of the shared material.
 		public Material material
@@ -131,8 +131,8 @@ namespace UnityEngine
 		public bool mute, loop, ignoreListenerVolume;
 		public bool playOnAwake = true;
 		public float time;
-		bool playing;
-		public List<AudioClip> oneShots = new List<AudioClip>();
+		[NonSerialized] bool playing;
+		[NonSerialized] public List<AudioClip> oneShots = new List<AudioClip>();
 
 		// A clip plays for its length (a blank placeholder clip has none), a looping one until stopped.
 		public bool isPlaying { get { return playing && clip != null && (loop || time < clip.length); } }
@@ -224,7 +224,7 @@ namespace UnityEngine
 	public class Animation : Behaviour
 	{
 		public AnimationClip clip;
-		AnimationState playing;
+		[NonSerialized] AnimationState playing;
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		public AnimationState this[string name]
 		{
