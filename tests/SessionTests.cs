@@ -45,6 +45,19 @@ public class SessionTests : GameTest
 	// An object the game hides while paused (c_hide_move), as a prefab would carry it.
 	static GameObject Hidden(float z) { return FirstScene.Make("hidden", null, 0, 0, z, typeof(c_hide_move)); }
 
+	// A game started from the menu with a looping sound of its own playing.
+	static AudioSource PlayWithASound()
+	{
+		StartGame();
+		Tap("play");
+		AudioSource playing = c_game.obj.audio;
+		playing.clip = load.counter.clip;
+		playing.loop = true;
+		playing.Play();
+		Frames(3);
+		return playing;
+	}
+
 	[Fact]
 	public void FirstStartWithoutPreferencesWritesDefaults()
 	{
@@ -211,14 +224,8 @@ public class SessionTests : GameTest
 	[Fact]
 	public void Job5_ResumeRestoresPausedSoundsAndHiddenObjects()
 	{
-		StartGame();
-		Tap("play");
+		AudioSource playing = PlayWithASound();
 		GameObject hidden = Hidden(-3);
-		AudioSource playing = c_game.obj.audio;
-		playing.clip = load.counter.clip;
-		playing.loop = true;
-		playing.Play();
-		Frames(3);
 		Tap("menu_button");
 		float time = playing.time;
 		Assert.False(c_game.obj.active);
@@ -239,14 +246,8 @@ public class SessionTests : GameTest
 	[Fact]
 	public void Job6_MenuButtonRecordsSoundsHidesTheGameAndOpensTheMenu()
 	{
-		StartGame();
-		Tap("play");
+		AudioSource playing = PlayWithASound();
 		GameObject hidden = Hidden(-3);
-		AudioSource playing = c_game.obj.audio;
-		playing.clip = load.counter.clip;
-		playing.loop = true;
-		playing.Play();
-		Frames(3);
 
 		Tap("menu_button");
 
