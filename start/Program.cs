@@ -1,5 +1,5 @@
 // The start: loads the first scene on the Unity stand-in and plays it with commands a line each,
-// from standard input or a file: tap X Y, drag X1 Y1 X2 Y2, key Escape|Menu|F1|F2|F3, wait SECONDS, quit.
+// from standard input or a file: tap X Y, drag X1 Y1 X2 Y2 [X3 Y3 ...], key Escape|Menu|F1|F2|F3, wait SECONDS, quit.
 // Options: --data FOLDER (persistentDataPath; or GAME_DATA, default ./data), --lang English|Russian|...
 using System;
 using System.IO;
@@ -37,7 +37,7 @@ static class Program
 				switch (w[0])
 				{
 					case "tap": Host.Tap(F(w[1]), F(w[2])); break;
-					case "drag": Host.Drag(F(w[1]), F(w[2]), F(w[3]), F(w[4])); break;
+					case "drag": if (w.Length < 5 || w.Length % 2 == 0) throw new FormatException(); Host.Drag(Array.ConvertAll(w[1..], F)); break;
 					case "key": Host.Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1])); Host.Frame(Step); break;
 					case "wait": Host.Run(F(w[1]), Step); break;
 					case "quit": Application.Quit(); break;

@@ -74,10 +74,14 @@ namespace UnityStandIn
 			Press(x, y); Frame(step);
 			Release(); Frame(step);
 		}
-		public static void Drag(float x1, float y1, float x2, float y2, float step = 1 / 30f, int moves = 5)
+		// One press at the first point (x, y pairs), moved in five frames to each next one, released at the last.
+		public static void Drag(params float[] xy)
 		{
-			Press(x1, y1); Frame(step);
-			for (int i = 1; i <= moves; i++) { MoveTo(x1 + (x2 - x1) * i / moves, y1 + (y2 - y1) * i / moves); Frame(step); }
+			const float step = 1 / 30f;
+			const int moves = 5;
+			Press(xy[0], xy[1]); Frame(step);
+			for (int p = 2; p + 1 < xy.Length; p += 2)
+				for (int i = 1; i <= moves; i++) { MoveTo(xy[p - 2] + (xy[p] - xy[p - 2]) * i / moves, xy[p - 1] + (xy[p + 1] - xy[p - 1]) * i / moves); Frame(step); }
 			Release(); Frame(step);
 		}
 

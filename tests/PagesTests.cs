@@ -183,20 +183,11 @@ public class PagesTests : GameTest
 		NoExceptions();
 	}
 
-	// One press that slides over the named buttons in turn and is released over the last.
+	// One press that slides over the named buttons in turn and is released over the last, as the start's drag.
 	static void Slide(params string[] names)
 	{
-		Vector2 p = ScreenOf(GameObject.Find(names[0]));
-		Host.Press(p.x, p.y);
+		Host.Drag(names.SelectMany(name => { Vector2 p = ScreenOf(GameObject.Find(name)); return new[] { p.x, p.y }; }).ToArray());
 		Frames(1);
-		foreach (string name in names.Skip(1))
-		{
-			p = ScreenOf(GameObject.Find(name));
-			Host.MoveTo(p.x, p.y);
-			Frames(1);
-		}
-		Host.Release();
-		Frames(2);
 	}
 
 	[Fact]
@@ -211,7 +202,7 @@ public class PagesTests : GameTest
 		Assert.Equal(999f, c_store.sStore.gameTime);
 		Assert.True(FirstScene.fps.active);
 		Host.Run(1.5f);
-		Assert.Equal("30", FirstScene.fps.GetComponent<c_fps>().tfps.GetComponent<GameLabelScript>().text);
+		Assert.InRange(int.Parse(FirstScene.fps.GetComponent<c_fps>().tfps.GetComponent<GameLabelScript>().text), 30, 31); // 30 frames a second, one more as the clock's float sums round
 
 		Tap(plus);
 		Assert.Equal(2, c_store.sStore.lvl);
