@@ -132,6 +132,8 @@ public static class FirstScene
 		menuPrefab = Menu();
 		Enemies();
 		Boats();
+		SmokerBoat();
+		AlienSubmarine();
 
 		foreach (string size in new string[] { "small", "big" })
 		{
@@ -255,6 +257,63 @@ public static class FirstScene
 		sub.updown.SetActive(false);
 		sub.rocket = Creature(null, typeof(ConstantForce), typeof(Rigidbody), typeof(c_subrocket));
 		sub.rocket.name = "subrocket";
+	}
+
+	// The fishing boat: it sails, stops, raises its smoker and catches an alien (its collider, off
+	// until the smoker is up). The smoker and the fish smoker have five frames across (the boat shows
+	// the last at 0.8) and hold frame 4, which the boat waits for; the smoker is tapped once up. The
+	// caught alien is tapped on its root, its picture rocks. The dropped rod and the blow play once.
+	// Not in the code, so the plainest: the fish smoker's frames as the smoker's, boxes 40 x 40 as
+	// the other creatures', the other frames as they are, the engine's clip.
+	static void SmokerBoat()
+	{
+		GameObject boat = Creature("Prefabs/smoker/smoker_boat", typeof(AudioSource), typeof(c_smoker_boat));
+		boat.collider.enabled = false;
+		// The engine: the ship sound of the buoy hint (list02), looped while it sails.
+		boat.audio.clip = Resources.Load("Sound/ship_ship") as AudioClip;
+		boat.audio.loop = true;
+		foreach (string path in new string[] { "smoker", "smoker_fish" })
+		{
+			GameObject smoker = Host.Prefab("Prefabs/smoker/" + path);
+			Sprite(smoker);
+			simple_anim rise = smoker.AddComponent<simple_anim>();
+			rise.frame_quantity = 5;
+			rise.loopPos = 4;
+			if (path == "smoker")
+			{
+				smoker.AddComponent<BoxCollider>().size = new Vector3(40, 40, 1);
+				smoker.collider.enabled = false;
+			}
+		}
+		GameObject alien = Host.Prefab("Prefabs/smoker/cought_alien");
+		alien.AddComponent<BoxCollider>().size = new Vector3(40, 40, 1);
+		GameObject picture = Make("picture", alien.transform, 0, 0, 0, typeof(c_smokerAlien));
+		Sprite(picture);
+		picture.GetComponent<c_smokerAlien>().myTrans = picture.transform;
+		Sprite(Host.Prefab("Prefabs/smoker/rod"));
+		foreach (string path in new string[] { "drop_rod", "smokerblow" })
+		{
+			GameObject once = Host.Prefab("Prefabs/smoker/" + path);
+			Sprite(once);
+			once.AddComponent<simple_anim>().once = true;
+		}
+	}
+
+	// The alien submarine: it comes up through one column of four rows (its Start shows the top row
+	// at 0.75), played once, then hands over to the moving one.
+	static void AlienSubmarine()
+	{
+		GameObject up = Host.Prefab("Prefabs/alien_submarine/alien_sub_create");
+		Sprite(up);
+		complex_anim rise = up.AddComponent<complex_anim>();
+		rise.frameMas = new Vector2(1, 4);
+		rise.frame_quantity = 4;
+		rise.free = false;
+		rise.autoDestroy = true;
+		up.AddComponent<c_alien_sub_up>().animScript = rise;
+		GameObject move = Host.Prefab("Prefabs/alien_submarine/alien_submarine_move");
+		Sprite(move);
+		move.AddComponent<simple_anim>();
 	}
 
 	public static GameObject Creature(string path, params Type[] components)

@@ -66,6 +66,9 @@ public class CreatureTests : GameTest
 		GameObject shark = Spawn("Prefabs/kater_shark", "kater_shark", -100, -100);
 		GameObject medic = Spawn("Prefabs/alien_medicine", "medicine1", 300, -200);
 		GameObject plate = Spawn("Prefabs/alien_plate", "plate1", 200, 0);
+		c_game.alienSubmarineEnable = true;
+		Frames(1);
+		Object sub = Object.FindObjectsOfType(typeof(c_alien_sub_up))[0];
 		int score = c_score.score;
 
 		Tap(torpeda);
@@ -80,6 +83,10 @@ public class CreatureTests : GameTest
 		Assert.Equal(-100f, create_alien_game.medicTimer);
 
 		Frames(40);
+		// The submarine has come up and turned into the moving one.
+		Assert.True(sub == null);
+		Assert.Equal(1, c_alien_kill_counts.aliensWere[7]);
+		Assert.Contains(Object.FindObjectsOfType(typeof(simple_anim)), a => a.name.StartsWith("aSub"));
 		score = c_score.score;
 		Tap(plate);
 		Frames(1);
@@ -155,6 +162,43 @@ public class CreatureTests : GameTest
 		GameObject dance = GameObject.Find("dolphin");
 		Assert.Equal(c_game.obj.transform, dance.transform.parent);
 		Assert.InRange(dance.transform.localPosition.x, at.x - 10, at.x + 10);
+		NoExceptions();
+	}
+
+	// The fishing boat that the game sends, once its smoker is up.
+	static GameObject Smoker()
+	{
+		c_game.smokerEnable = true;
+		for (int i = 0; i < 900 && (GameObject.Find("smoker_up") == null || !GameObject.Find("smoker_up").collider.enabled); i++) Frames(1);
+		return GameObject.Find("smoker_up");
+	}
+
+	[Fact]
+	public void Job14_FishingBoatPacksUpOnATapOnItsSmokerAndATappedCaughtAlienScoresFifty()
+	{
+		PlayLevel(6);
+		Mom();
+		Tap(Smoker());
+		GameObject boat = GameObject.Find("smoker_boat(Clone)");
+		Frames(300);
+		Assert.True(boat == null);
+
+		Smoker();
+		boat = GameObject.Find("smoker_boat(Clone)");
+		Assert.True(boat.collider.enabled);
+		GameObject alien = Spawn("Prefabs/alien1", "alien", 0, 200);
+		Host.Trigger("OnTriggerEnter", boat.collider, alien.collider);
+		Frames(2);
+		Assert.True(alien == null && !boat.collider.enabled);
+		Assert.Equal(1, c_alien_kill_counts.aliensWere[6]);
+		int score = c_score.score;
+
+		Tap(((Component)Object.FindObjectsOfType(typeof(c_smokerAlien))[0]).transform.parent.gameObject);
+		Frames(1);
+
+		Assert.Equal(1, c_alien_kill_counts.aliensWereKilled[6]);
+		Assert.Equal(score + 50, c_score.score);
+		Assert.Equal(c_game.obj.transform, GameObject.Find("smokerblow(Clone)").transform.parent);
 		NoExceptions();
 	}
 
