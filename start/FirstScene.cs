@@ -63,6 +63,11 @@ public static class FirstScene
 		scoreBoard = ScoreBoard();
 		fps = Make("fps", null, -440, 340, -60, typeof(c_fps));
 		fps.GetComponent<c_fps>().tfps = Label("tfps", fps.transform, 0, 0, 2350, 1);
+		// The watermark (notfordestrib) on a text mesh; the code gives no place, so the screen's centre in
+		// front of all, and its renderer on as added, so it shows from the start until 23 s.
+		GameObject mark = Make("notfordestrib", null, 0, 0, -70, typeof(TextMesh));
+		Sprite(mark);
+		mark.AddComponent<notfordestrib>();
 
 		menu = Object.Instantiate(menuPrefab) as GameObject;
 		menu.GetComponent<c_menu>().scoreBoard = scoreBoard;
@@ -141,6 +146,8 @@ public static class FirstScene
 			GameObject feather = Host.Prefab("Prefabs/feather_" + size);
 			Sprite(feather);
 			feather.AddComponent<c_feather>();
+			// c_bird leaves the feathers at the scene's root: a pause pushes them back.
+			feather.AddComponent<c_hide_move>();
 		}
 		Creature("Prefabs/dolphinAlpha", typeof(c_linear_move), typeof(c_dolphin));
 		Fly(Creature("Prefabs/serfer", typeof(AudioSource), typeof(c_linear_move), typeof(c_serfer)), -50);
@@ -203,6 +210,10 @@ public static class FirstScene
 		medic.trans = medic.transform;
 		Creature("Prefabs/healing_ray", typeof(c_move), typeof(c_healing_ray)).GetComponent<c_move>().destinationPoint = new Vector3(0, 390, 0);
 		Creature("Prefabs/alien_mine", typeof(ConstantForce), typeof(simple_anim), typeof(c_mine)).GetComponent<simple_anim>().reverce = true;
+		// The armed mine's timer, which c_mine leaves at the scene's root: a pause pushes it back.
+		GameObject timer = Host.Prefab("Prefabs/alien_mine_timer");
+		Sprite(timer);
+		timer.AddComponent<c_hide_move>();
 		Creature("Prefabs/alien_hobot_kurus", typeof(hobot_slayer));
 	}
 
@@ -294,7 +305,9 @@ public static class FirstScene
 	}
 
 	// The boss's death model: four frames played once, then level_complete opens the result pages: a kill
-	// list with rows (icon, counter) for plates (type 8), kater sharks (0) and medics (3), and the counting score.
+	// list with rows (icon, counter) for plates (type 8), kater sharks (0), medics (3), torpedoes (2), the
+	// surfer's aliens (4), the aliens the smoker boat catches (6; they drop as alien3, oil_2) and zigzags (1),
+	// the last four icons in the level's alien colour (c_colorize_alien), and the counting score.
 	static GameObject MomDie()
 	{
 		GameObject die = Host.Prefab("Prefabs/alienMomDie");
@@ -311,18 +324,20 @@ public static class FirstScene
 		lists.AddComponent<c_dual_list_controller>().killlist = page;
 		kill_list_control rows = page.AddComponent<kill_list_control>();
 		rows.rotScript = turn;
-		rows.sprite = new GameObject[6];
-		for (int i = 0; i < 3; i++)
+		int[] types = { 8, 0, 3, 2, 4, 6, 1 };
+		rows.sprite = new GameObject[2 * types.Length];
+		for (int i = 0; i < types.Length; i++)
 		{
-			rows.sprite[2 * i] = Make("icon" + i, page.transform, -100, 100 - 60 * i, -1);
+			rows.sprite[2 * i] = Make("icon" + i, page.transform, -100, 150 - 45 * i, -1);
 			Sprite(rows.sprite[2 * i]);
-			new_label count = Label("count" + i, page.transform, 60, 100 - 60 * i, 2600, 1);
+			new_label count = Label("count" + i, page.transform, 60, 150 - 45 * i, 2600, 1);
 			c_numbers number = count.gameObject.AddComponent<c_numbers>();
-			number.type = new int[] { 8, 0, 3 }[i];
+			number.type = types[i];
 			number.label = count;
 			rows.sprite[2 * i + 1] = count.gameObject;
 		}
-		c_score total = Make("total", page.transform, 0, -150, -1, typeof(c_score)).GetComponent<c_score>();
+		page.AddComponent<c_colorize_alien>().turnToColorize = new GameObject[] { rows.sprite[6], rows.sprite[8], rows.sprite[10], rows.sprite[12] };
+		c_score total = Make("total", page.transform, 0, -200, -1, typeof(c_score)).GetComponent<c_score>();
 		total.countingScore = true;
 		total.pause = true;
 		duallistscore counting = total.gameObject.AddComponent<duallistscore>();
@@ -331,7 +346,9 @@ public static class FirstScene
 		return die;
 	}
 
-	// The main menu: play, new game, score board, more games, and the sound and music icon pairs.
+	// The main menu: play, new game, score board, more games, the sound and music icon pairs, and the
+	// alien that drops small aliens below it (create_alien; in dev mode a tap on it kills the boss), put
+	// where no button lies below it, as the code gives no place.
 	static GameObject Menu()
 	{
 		GameObject m = Host.Prefab("Prefabs/menu");
@@ -351,6 +368,7 @@ public static class FirstScene
 		Button("sound_off", m.transform, -412, 316, 80, 80, typeof(c_sound_button), typeof(object_mass));
 		Button("music_on", m.transform, -312, 316, 80, 80, typeof(c_music_button), typeof(object_mass));
 		Button("music_off", m.transform, -312, 316, 80, 80, typeof(c_music_button), typeof(object_mass));
+		Button("menu_alien", m.transform, 300, 200, 100, 80, typeof(create_alien));
 		return m;
 	}
 

@@ -40,6 +40,7 @@ static class Program
 					case "drag": Host.Drag(F(w[1]), F(w[2]), F(w[3]), F(w[4])); break;
 					case "key": Host.Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1])); Host.Frame(Step); break;
 					case "wait": Host.Run(F(w[1]), Step); break;
+					case "type": iPhoneKeyboard k = iPhoneKeyboard.current; if (k == null || k.done || !k.active) throw new ArgumentException(); k.text = line.Trim().Substring(5); k.done = true; Host.Frame(Step); break;
 					case "quit": Application.Quit(); break;
 					default: Console.WriteLine("unknown command: " + line); continue;
 				}

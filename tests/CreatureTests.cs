@@ -330,6 +330,7 @@ public class CreatureTests : GameTest
 		GameObject[] feathers = Named("feather_big(Clone)");
 		Assert.Equal(3, feathers.Length);
 		Assert.All(feathers, f => Assert.InRange(f.transform.localPosition.y, 100 + 20, 100 + 36));
+		Assert.Contains(feathers[0].transform, c_hide_move.trans);
 		Frames(62);
 		Assert.Empty(Named("feather_big(Clone)"));
 		NoExceptions();

@@ -300,18 +300,16 @@ public class GameSessionTests : GameTest
 	public void Job10_MenuAlienDropsAliensAndADevTapKillsTheBoss()
 	{
 		StartGame();
-		GameObject deco = FirstScene.Button("alienDeco", null, 0, 250, 100, 100, typeof(create_alien));
-
 		Host.Run(1.1f);
-		Transform alien = deco.GetComponentsInChildren<Transform>().Single(t => t.name == "alien");
+		Transform alien = GameObject.Find("menu_alien").GetComponentsInChildren<Transform>().Single(t => t.name == "alien");
 		Assert.Equal(-100f, alien.constantForce.force.y);
 
 		load.devMenu = true;
-		Tap(deco);
+		Tap("menu_alien");
 		Assert.True(load.oneShoot);
 		Assert.Equal(1f, c_game.alienMomsHelth);
 		Assert.True(Clone("alienMomDie").GetComponent<level_complete>().fake);
-		Assert.Null(GameObject.Find("alienDeco"));
+		Assert.Null(GameObject.Find("menu_alien"));
 		NoExceptions();
 	}
 

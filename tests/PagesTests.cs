@@ -37,6 +37,8 @@ public class PagesTests : GameTest
 		Assert.Contains("Try show rate dialog", Host.log);
 		Assert.Equal(0, c_mouse_orbit.timerState);
 		Assert.NotNull(GameObject.Find("killlist"));
+		Renderer[] icons = GameObject.Find("killlist").GetComponent<c_colorize_alien>().turnToColorize.Select(o => o.renderer).ToArray();
+		Assert.Equal(("torpeda", "serfer2alien", "oil_2", "zigzag"), (icons[0].sharedMaterial.name, icons[1].sharedMaterial.mainTexture.name, icons[2].sharedMaterial.mainTexture.name, icons[3].sharedMaterial.name));
 
 		Host.Run(1);
 		Assert.NotNull(GameObject.Find("count1")); // a row with no kills is done at once
@@ -277,10 +279,7 @@ public class PagesTests : GameTest
 	public void Job25_WatermarkShowsItsTextAndBlinksEvery23Seconds()
 	{
 		StartGame();
-		GameObject mark = FirstScene.Make("notfordestrib", null, 0, 0, -70, typeof(TextMesh));
-		FirstScene.Sprite(mark);
-		mark.AddComponent<notfordestrib>();
-		Frames(1);
+		GameObject mark = GameObject.Find("notfordestrib");
 		Assert.Equal("not for distribution\nDallebex Anzhuo copy", mark.GetComponent<TextMesh>().text);
 		Assert.Equal(Color.black, mark.renderer.material.color);
 

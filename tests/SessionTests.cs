@@ -42,8 +42,8 @@ public class SessionTests : GameTest
 
 	static GameObject Board(string name) { return FirstScene.scoreBoard.GetComponentsInChildren<Transform>(true).First(t => t.name == name).gameObject; }
 
-	// An object the game hides while paused (c_hide_move), as a prefab would carry it.
-	static GameObject Hidden(float z) { return FirstScene.Make("hidden", null, 0, 0, z, typeof(c_hide_move)); }
+	// A mine timer the game left at the scene's root (its prefab carries c_hide_move).
+	static GameObject Hidden(float z) { return (GameObject)Object.Instantiate(Resources.Load("Prefabs/alien_mine_timer"), Vector3.forward * z, Quaternion.identity); }
 
 	// A game started from the menu with a looping sound of its own playing.
 	static AudioSource PlayWithASound()

@@ -23,7 +23,7 @@ public class create_baken_tutorial : MonoBehaviour {
 		empty_rotator = new GameObject("empty_rotator");
 		empty_rotator.transform.parent = finger.parent;
 		empty_rotator.transform.localPosition = finger.localPosition;
-		// Физики нет, поэтому бакены вешаются на сам rotator и едут вместе с ним.
+		// Цепь строится на самом rotator (listTransform): бакены висят на нём и едут вместе с ним.
 		empty_rotator.AddComponent<c_unempty_tutor>().listTransform = empty_rotator.transform;
 		onceTutor = false;
 	}
