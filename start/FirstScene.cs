@@ -64,9 +64,10 @@ public static class FirstScene
 		fps = Make("fps", null, -440, 340, -60, typeof(c_fps));
 		fps.GetComponent<c_fps>().tfps = Label("tfps", fps.transform, 0, 0, 2350, 1);
 		// The watermark (notfordestrib) on a text mesh; the code gives no place, so the screen's centre in
-		// front of all, and its renderer on as added, so it shows from the start until 23 s.
+		// front of all, and its renderer off, as its cycle hides it until 20 s.
 		GameObject mark = Make("notfordestrib", null, 0, 0, -70, typeof(TextMesh));
 		Sprite(mark);
+		mark.renderer.enabled = false;
 		mark.AddComponent<notfordestrib>();
 
 		menu = Object.Instantiate(menuPrefab) as GameObject;

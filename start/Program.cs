@@ -1,5 +1,6 @@
 // The start: loads the first scene on the Unity stand-in and plays it with commands a line each,
-// from standard input or a file: tap X Y, drag X1 Y1 X2 Y2 [X3 Y3 ...], key Escape|Menu|F1|F2|F3, wait SECONDS, quit.
+// from standard input or a file: tap X Y, drag X1 Y1 X2 Y2 [X3 Y3 ...], key Escape|Menu|F1|F2|F3,
+// type TEXT (into the open on-screen keyboard), wait SECONDS, quit.
 // Options: --data FOLDER (persistentDataPath; or GAME_DATA, default ./data), --lang English|Russian|...
 using System;
 using System.IO;

@@ -273,6 +273,7 @@ public class PagesTests : GameTest
 		GameObject mark = GameObject.Find("notfordestrib");
 		Assert.Equal("not for distribution\nDallebex Anzhuo copy", mark.GetComponent<TextMesh>().text);
 		Assert.Equal(Color.black, mark.renderer.material.color);
+		Assert.False(mark.renderer.enabled);
 
 		Host.Run(23.2f);
 		Assert.False(mark.renderer.enabled);
