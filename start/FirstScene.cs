@@ -369,13 +369,13 @@ public static class FirstScene
 
 		game.list1Pref = List01Page();
 		game.list2Pref = List02Page();
-		game.list3Pref = HintPage("list03", null);
-		game.list4Pref = HintPage("list04", null);
+		game.list3Pref = List03Page();
+		game.list4Pref = List04Page();
 		game.list5Pref = List05Page();
-		game.list6Pref = HintPage("list06", null);
-		game.list7Pref = HintPage("list07", null);
-		game.list8Pref = HintPage("list08", null);
-		game.list9Pref = HintPage("list09", null);
+		game.list6Pref = List06Page();
+		game.list7Pref = List07Page();
+		game.list8Pref = List08Page();
+		game.list9Pref = List09Page();
 		game.list10Pref = HintPage("list10", null);
 		game.list13Pref = HintPage("list13", null);
 		game.list14Pref = HintPage("list14", null);
@@ -438,6 +438,172 @@ public static class FirstScene
 		Sprite(demo.subDestroy);
 		demo.subDestroy.AddComponent<complex_anim>();
 		return page;
+	}
+
+	// The buoy attack hint: a chain of nine buoys (c_unempty_tutor), an attacker that lands on it,
+	// the chain falling apart, every five seconds.
+	static GameObject List03Page()
+	{
+		list03 demo = DemoPage<list03>("list03");
+		demo.rotatorPref = Host.Prefab(null);
+		demo.rotatorPref.name = "rotator";
+		demo.rotatorPref.AddComponent<c_unempty_tutor>();
+		demo.slayerPref = Wreck("slayer");
+		return demo.gameObject;
+	}
+
+	// The bulldozer clock hint (no script of its own): a bulldozer whose fire flickers, with its
+	// engine, fire and clock sounds.
+	static GameObject List04Page()
+	{
+		GameObject page = HintPage("list04", null);
+		c_buldozer_tutorial demo = Part("buldozer", page.transform, 0, -100, -1, typeof(c_buldozer_tutorial)).GetComponent<c_buldozer_tutorial>();
+		demo.fire = Part("fire", demo.transform, 0, 0, -1);
+		demo.engin = Sound("engin", demo.transform);
+		demo.fireA = Sound("fireA", demo.transform);
+		demo.tick = Sound("tick", demo.transform);
+		return page;
+	}
+
+	// The surfer hint: a surfer that a tap turns back, then one with an alien the tap kills. Start
+	// places the group and the finger; the surfer sits at its origin, the alien 20 above (chosen).
+	static GameObject List06Page()
+	{
+		list06 demo = DemoPage<list06>("list06");
+		demo.wind = Sound("wind", demo.transform);
+		demo.serferAll = Make("serferAll", demo.transform, 100, -100, 0, typeof(c_linear_move)).transform;
+		demo.serferMoveScript = demo.serferAll.GetComponent<c_linear_move>();
+		demo.serferMoveScript.timer1 = false;
+		demo.serfer = Part("serfer", demo.serferAll, 0, 0, -1);
+		demo.alien = Part("alien", demo.serferAll, 0, 20, -2);
+		demo.fingerMoveScript = Finger(demo, -150, -200, -3, new Vector3(0, -70, 0));
+		demo.finger = demo.fingerMoveScript.gameObject;
+		demo.alienDead = Wreck("alienDead");
+		return demo.gameObject;
+	}
+
+	// The skater boat hint: a shark eats the towed skater, the boat comes back and a tap kills the
+	// shark. The boat and the finger start as fingerEnd sets them for each later loop; the skater
+	// trails the boat by 170 (chosen), so the turned boat stopped past 170 brings the shark to the
+	// finger's point.
+	static GameObject List07Page()
+	{
+		list07 demo = DemoPage<list07>("list07");
+		demo.katerSound = Sound("katerSound", demo.transform);
+		demo.help = Sound("help", demo.transform);
+		demo.katerMove = Sailing("kater", demo, 50, -100, -200);
+		demo.kater = demo.katerMove.gameObject;
+		c_karet_tutor tow = demo.kater.AddComponent<c_karet_tutor>();
+		tow.skater = Part("skater", demo.kater.transform, 170, 0, 0).transform;
+		tow.rope = Make("rope", demo.kater.transform, 0, 0, 0, typeof(LineRenderer)).GetComponent<LineRenderer>();
+		demo.shark = Part("shark", demo.kater.transform, 170, 0, -0.5f, typeof(c_kater_shark_tutorial));
+		demo.sharkScript = demo.shark.GetComponent<c_kater_shark_tutorial>();
+		demo.fingerMove = Finger(demo, -150, -200, -3, new Vector3(0, -100, 0));
+		demo.finger = demo.fingerMove.gameObject;
+		demo.katerSharkD = Wreck("katerSharkD");
+		return demo.gameObject;
+	}
+
+	// The saucer hint: a saucer that crosses to x 150 and back, where the finger taps it. Both start
+	// as list08 puts them back each loop; the speeds (chosen: 65 and 160) bring both to x 0 at the
+	// tap, 2.3 s after the saucer turns.
+	static GameObject List08Page()
+	{
+		list08 demo = DemoPage<list08>("list08");
+		demo.rideSound = Sound("rideSound", demo.transform);
+		demo.plate = Sailing("plate", demo, -150, -20, 65).gameObject;
+		c_move finger = Finger(demo, -150, -200, -2, new Vector3(0, -20, 0));
+		finger.speed = 160;
+		demo.finger = finger.gameObject;
+		demo.destroyPlate = Wreck("destroyPlate");
+		return demo.gameObject;
+	}
+
+	// The fishing boat hint, two runs in turn: the boat stops, smokes (frames 0 to 5; list09 waits
+	// for frame 4, and 5 is where the smoke stops when played back) and casts a rod the finger
+	// taps; the next time an alien rises in the smoke (frames 0 to 3) and the finger taps it. The
+	// boat and the finger start as reset() puts them; the alien starts at list09's lowest y, under
+	// the finger's point (50), the rod under its other point (0).
+	static GameObject List09Page()
+	{
+		list09 demo = DemoPage<list09>("list09");
+		demo.boatSound = Sound("boatSound", demo.transform);
+		demo.boatMove = Sailing("boat", demo, 190, -150, -100);
+		demo.boat = demo.boatMove.gameObject;
+		demo.smokerNormalAnim = Smoke("smokerNormal", demo.boat.transform, 6);
+		demo.smokerNormal = demo.smokerNormalAnim.gameObject;
+		demo.smokerAbnormalAnim = Smoke("smokerAbnormal", demo.boat.transform, 4);
+		demo.smokerAbnormal = demo.smokerAbnormalAnim.gameObject;
+		demo.poorAlien = Part("poorAlien", demo.boat.transform, 50, 24.8f, -1);
+		demo.rod = Part("rod", demo.boat.transform, 0, 20, -0.5f);
+		demo.fingerMove = Finger(demo, -150, -250, -3, new Vector3(0, -130, 0));
+		demo.finger = demo.fingerMove.gameObject;
+		demo.alienD = Wreck("alienD");
+		demo.rodDrop = Wreck("rodDrop");
+		return demo.gameObject;
+	}
+
+	// A hint page with its own demo script and sound.
+	static T DemoPage<T>(string name) where T : Component
+	{
+		GameObject page = HintPage(name, typeof(T));
+		page.AddComponent<AudioSource>();
+		return page.GetComponent<T>();
+	}
+
+	// A drawn part of a demo.
+	static GameObject Part(string name, Transform parent, float x, float y, float z, params Type[] components)
+	{
+		GameObject go = Make(name, parent, x, y, z, components);
+		Sprite(go);
+		return go;
+	}
+
+	// A demo's vehicle, drawn, driving along x on the page's clock.
+	static c_linear_move Sailing(string name, Component page, float x, float y, float speed)
+	{
+		c_linear_move move = Part(name, page.transform, x, y, -1, typeof(c_linear_move)).GetComponent<c_linear_move>();
+		move.timer1 = false;
+		move.speed = speed;
+		return move;
+	}
+
+	// A boat's smoke: frames in a row on the page's clock.
+	static simple_anim Smoke(string name, Transform boat, int frames)
+	{
+		simple_anim anim = Part(name, boat, 50, 30, -0.5f, typeof(simple_anim)).GetComponent<simple_anim>();
+		anim.timer1 = false;
+		anim.frame_quantity = frames;
+		return anim;
+	}
+
+	// A hint page's sound other than its own: a child with an AudioSource.
+	static AudioSource Sound(string name, Transform parent)
+	{
+		return Make(name, parent, 0, 0, 0, typeof(AudioSource)).audio;
+	}
+
+	// A hint page's finger: it moves on the page's clock toward its first point and shows taps.
+	static c_move Finger(Component page, float x, float y, float z, Vector3 to)
+	{
+		c_move move = Part("finger", page.transform, x, y, z, typeof(c_move), typeof(c_finger_tap)).GetComponent<c_move>();
+		move.timer1 = false;
+		move.destinationPoint = to;
+		return move;
+	}
+
+	// What a hint page leaves where it kills: frames in a row (four, chosen), then gone.
+	static GameObject Wreck(string name)
+	{
+		GameObject wreck = Host.Prefab(null);
+		wreck.name = name;
+		Sprite(wreck);
+		complex_anim anim = wreck.AddComponent<complex_anim>();
+		anim.frameMas = new Vector2(4, 1);
+		anim.frame_quantity = 4;
+		anim.free = false;
+		anim.autoDestroy = true;
+		return wreck;
 	}
 
 	// The buoy hint: a finger that presses, drags a chain of buoys and releases, aliens that fall

@@ -233,6 +233,31 @@ public class ChainAndHintTests : GameTest
 	}
 
 	[Fact]
+	public void Job18_FishingBoatAndSaucerPagesLoopOnThePageClock()
+	{
+		PlayLevel(2);
+		Host.Run(8);
+		// Unseen, the fishing boat's and the saucer's hints open as c_game spawns them, and stop its clock.
+		c_game.tutorialMas[8] = c_game.tutorialMas[9] = false;
+		c_game.smokerEnable = c_game.pirateEnable = true;
+		Frames(1);
+		float time = c_game.gameTime;
+
+		// The fishing boat's finger reaches the rod, then the alien in the smoke; each wreck ends.
+		List<GameObject> wrecks = new List<GameObject>();
+		for (int f = 0; f < 540; f++)
+		{
+			Frames(1);
+			foreach (string name in new[] { "rodDrop(Clone)", "alienD(Clone)", "destroyPlate(Clone)" })
+				if (GameObject.Find(name) is GameObject w && !wrecks.Contains(w)) wrecks.Add(w);
+		}
+		Assert.Equal(new[] { "rodDrop(Clone)", "destroyPlate(Clone)", "alienD(Clone)" }, wrecks.Select(w => w.name));
+		Assert.All(wrecks, w => Assert.True(w == null));
+		Assert.Equal(time, c_game.gameTime);
+		NoExceptions();
+	}
+
+	[Fact]
 	public void Job18_DolphinPageTapsEachDolphinPastTheMiddleAndSendsANewOne()
 	{
 		StartGame();
