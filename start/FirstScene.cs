@@ -142,7 +142,10 @@ public static class FirstScene
 			Sprite(feather);
 			feather.AddComponent<c_feather>();
 		}
-		Creature("Prefabs/dolphinAlpha", typeof(c_linear_move), typeof(c_dolphin));
+		// c_game sends a dolphin in from past either edge (x 602), the left one mirrored to turn it round;
+		// the speed is not in the code. Its dance swims on the same way.
+		Fly(Creature("Prefabs/dolphinAlpha", typeof(c_linear_move), typeof(c_dolphin)), -50);
+		Fly(Dance("Prefabs/dolphin_dance"), -50);
 		Fly(Creature("Prefabs/serfer", typeof(AudioSource), typeof(c_linear_move), typeof(c_serfer)), -50);
 		GameObject baken = Creature("Prefabs/baken", typeof(Rigidbody), typeof(ConfigurableJoint));
 		baken.collider.enabled = false;
@@ -380,7 +383,109 @@ public static class FirstScene
 		game.list13Pref = HintPage("list13", null);
 		game.list14Pref = HintPage("list14", null);
 		game.list16Pref = HintPage("list16", null);
+		Beach(g);
 		return g;
+	}
+
+	// The beach of the game: the palm at the left end, the girl at the centre and the lifeguard tower at
+	// the right end, where the blasts of c_mine and c_torpeda find them, and the prefabs they load. Places
+	// and sizes are not in the code: they stand above the coast (y -324), which takes its own taps.
+	static void Beach(GameObject g)
+	{
+		// The palm's nut: two columns of five rows played once (c_palm_drop sounds at rows 1, 0 and 4);
+		// it ends itself so that the palm can drop another. A stain shows on a soiled coast.
+		Button("palm", g.transform, -450, -250, 120, 140, typeof(c_palm));
+		complex_anim nut = Sheet("Prefabs/palmdrop", 2, 5, 10);
+		nut.autoDestroy = true;
+		nut.gameObject.AddComponent<c_palm_drop>().anim = nut;
+		Sound(nut.gameObject);
+		Sprite(Host.Prefab("Prefabs/defilement_palm"));
+
+		// The girl sits where her walk back ends (below x 38); girl_down is her again. Her drink plays
+		// once (the default two frames) and ends; the dead girl stays.
+		Vector3 seat = new Vector3(30, -290, -50);
+		GameObject drink = Host.Prefab(null), dead = Host.Prefab(null);
+		drink.name = "drink";
+		drink.AddComponent<simple_anim>().once = true;
+		dead.name = "girl_dead";
+		foreach (GameObject go in new GameObject[] { drink, dead, Make("girl", g.transform, 0, 0, 0), Host.Prefab("Prefabs/girl_down") })
+		{
+			Sprite(go);
+			go.transform.localPosition = seat;
+			if (go == drink || go == dead) continue;
+			go.AddComponent<BoxCollider>().size = new Vector3(60, 60, 1);
+			c_girl_sit sit = go.AddComponent<c_girl_sit>();
+			sit.drinkPref = drink;
+			sit.dead = dead;
+			go.AddComponent<c_girl_no>();
+		}
+		// The girl walking back in from the right (named girl_walk by its callers) and the girl leaving
+		// to the right; their speeds are not in the code.
+		foreach (string way in new string[] { "girl_walk", "girl_up" })
+		{
+			GameObject girl = Host.Prefab("Prefabs/" + way);
+			Sprite(girl);
+			girl.AddComponent<c_linear_move>();
+			Fly(girl, way == "girl_walk" ? -40 : 40);
+			girl.transform.localPosition = way == "girl_walk" ? new Vector3(560, seat.y, seat.z) : seat;
+		}
+
+		// The tower: its watcher climbs up (watcher_crouch: eleven frames in a row, as the tower's restart
+		// at frame 4 with offset 0.36 = 4/11, then c_ondestroy_func brings watcher_watch in its place),
+		// watches, rings its bell (frame 10 of the ring) on a soiled coast, and falls when bumped (the
+		// tower waits for frame 14 of the fall and removes it; its sound at column 6).
+		GameObject tower = Button("tower", g.transform, 450, -250, 80, 140, typeof(c_watcher_tower));
+		complex_anim fall = Sheet(null, 15, 1, 15);
+		fall.name = "watcher_fall";
+		fall.gameObject.AddComponent<c_watcher_fall>().anim = fall;
+		Sound(fall.gameObject);
+		tower.GetComponent<c_watcher_tower>().watcherFall = fall.gameObject;
+		complex_anim crouch = Sheet("Prefabs/watcher_crouch", 11, 1, 11);
+		crouch.autoDestroy = true;
+		crouch.transform.localPosition = new Vector3(450, -170, -51);
+		c_ondestroy_func watch = crouch.gameObject.AddComponent<c_ondestroy_func>();
+		watch.instObjName = "watcher_watch";
+		watch.free = false;
+		GameObject watcher = Host.Prefab("Prefabs/watcher_watch"), ring = Host.Prefab(null);
+		ring.name = "watcher_ring";
+		watcher.AddComponent<c_watcher>().ring = ring;
+		simple_anim bell = ring.AddComponent<simple_anim>();
+		bell.frame_quantity = 11;
+		ring.AddComponent<c_watcher_ring>().anim = bell;
+		Sound(ring);
+		Sprite(watcher);
+		Sprite(ring);
+	}
+
+	// A sprite sheet of columns x rows frames whose frames are counted (free off) up to count.
+	static complex_anim Sheet(string path, float columns, float rows, float count)
+	{
+		GameObject go = Host.Prefab(path);
+		Sprite(go);
+		complex_anim anim = go.AddComponent<complex_anim>();
+		anim.frameMas = new Vector2(columns, rows);
+		anim.frame_quantity = count;
+		anim.free = false;
+		return anim;
+	}
+
+	// A sound its code plays by hand, not on awake; the clip is a blank placeholder.
+	static void Sound(GameObject go)
+	{
+		AudioSource source = go.AddComponent<AudioSource>();
+		source.playOnAwake = false;
+		source.clip = new AudioClip { name = go.name };
+	}
+
+	// The dance a tapped dolphin turns into. Nothing in the code names what follows it: "null" makes
+	// c_ondestroy_func spawn nothing.
+	static GameObject Dance(string path)
+	{
+		GameObject dance = Host.Prefab(path);
+		Sprite(dance);
+		dance.AddComponent<c_linear_move>();
+		dance.AddComponent<c_ondestroy_func>().instObjName = "null";
+		return dance;
 	}
 
 	// A page that turns in and closes on a tap (kill_list).
@@ -420,6 +525,9 @@ public static class FirstScene
 		demo.dolpPref.AddComponent<c_linear_move>().timer1 = false;
 		demo.dolpPref.GetComponent<c_linear_move>().speed = -100;
 		demo.dolpPref.AddComponent<c_dolphin>().timer1 = false;
+		c_linear_move dance = Dance("Prefabs/dolphin_danceTutorial").GetComponent<c_linear_move>();
+		dance.speed = -100;
+		dance.timer1 = false;
 		return page;
 	}
 

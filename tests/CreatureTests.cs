@@ -17,12 +17,13 @@ public class CreatureTests : GameTest
 	}
 
 	// A creature as the level creates it: a copy of its prefab under the game, named for taps.
-	static GameObject Spawn(string path, string name, float x, float y)
+	static GameObject Spawn(string path, string name, float x, float y, float facing = 1)
 	{
 		GameObject go = Object.Instantiate(Resources.Load(path)) as GameObject;
 		go.name = name;
 		go.transform.parent = c_game.obj.transform;
 		go.transform.localPosition = new Vector3(x, y, -30);
+		go.transform.localScale = new Vector3(facing, 1, 1);
 		Frames(1);
 		return go;
 	}
@@ -141,20 +142,34 @@ public class CreatureTests : GameTest
 	}
 
 	[Fact]
-	public void Job14_TappedDolphinTurnsIntoADancingDolphin()
+	public void Job14_PalmGirlAndTowerAnswerTapsAndDolphinsFacingEitherWayDance()
 	{
 		PlayLevel(2);
-		GameObject dolphin = Spawn("Prefabs/dolphinAlpha", "dolphin1", 100, -150);
-		Assert.Equal("dolphin", dolphin.name);
+		GameObject palm = GameObject.Find("palm"), girl = GameObject.Find("girl"), tower = GameObject.Find("tower");
+		Tap(palm);
+		Tap(girl);
+		AudioSource nut = GameObject.Find("palmdrop(Clone)").audio;
+		Assert.Equal(palm.transform, nut.transform.parent);
+		Assert.Equal(girl.transform, GameObject.Find("drink(Clone)").transform.parent);
+		Frames(60);
+		Assert.True(nut == null);
+		Assert.Equal(3, nut.oneShots.Count);
 
-		Tap(dolphin);
-		Vector3 at = dolphin.transform.localPosition;
+		Assert.Single(Named("watcher_watch(Clone)"));
+		Tap(tower);
+		Assert.Empty(Named("watcher_watch(Clone)"));
+		Assert.False(tower.renderer.enabled);
+		Frames(110);
+		Assert.True(tower.renderer.enabled);
+		Assert.Single(Named("watcher_watch(Clone)"));
+
+		GameObject right = Spawn("Prefabs/dolphinAlpha", "dolphin1", 100, -150), left = Spawn("Prefabs/dolphinAlpha", "dolphin2", -100, -150, -1);
+		Tap(right);
 		Frames(4);
-
-		Assert.True(dolphin == null);
-		GameObject dance = GameObject.Find("dolphin");
-		Assert.Equal(c_game.obj.transform, dance.transform.parent);
-		Assert.InRange(dance.transform.localPosition.x, at.x - 10, at.x + 10);
+		Assert.True(right == null && left == null);
+		GameObject[] dances = Named("dolphin");
+		Assert.All(dances, d => Assert.Equal(c_game.obj.transform, d.transform.parent));
+		Assert.Equal(new[] { -1, 1 }, dances.Select(d => System.Math.Sign(d.GetComponent<c_linear_move>().speed)).OrderBy(s => s));
 		NoExceptions();
 	}
 
@@ -387,31 +402,24 @@ public class CreatureTests : GameTest
 	}
 
 	[Fact]
-	public void Mine_BlastOnTheCoastDropsThePalmsNutAtTheLeftAndKillsTheGirlAtTheCentre()
+	public void Mine_BlastOnTheCoastHitsThePalmAtTheLeftTheTowerAtTheRightAndTheGirlAtTheCentre()
 	{
 		PlayLevel(2);
-		Mom();
-		GameObject coast = GameObject.Find("coast_col");
-		GameObject palm = FirstScene.Make("palm", null, -450, -300, -5, typeof(c_palm));
-		c_girl_sit girl = FirstScene.Make("girl", null, 0, -300, -5, typeof(c_girl_sit)).GetComponent<c_girl_sit>();
-		girl.drinkPref = Host.Prefab(null);
-		girl.dead = Host.Prefab(null);
-		girl.dead.name = "girl_dead";
-		GameObject left = Spawn("Prefabs/alien_mine", "mine_t1", 0, 0), centre = Spawn("Prefabs/alien_mine", "mine_t2", 0, 0);
-		left.transform.localPosition = new Vector3(-400, -320, -2);
-		centre.transform.localPosition = new Vector3(10, -320, -2);
-
-		Host.Trigger("OnTriggerEnter", left.collider, coast.collider);
-		Assert.True(c_palm.mineTouch);
-		Assert.False(c_girl_sit.mine || c_watcher_tower.bomb);
+		Frames(60);
+		GameObject coast = GameObject.Find("coast_col"), girl = GameObject.Find("girl");
+		float[] xs = { -400, 450, 10 };
+		GameObject[] mines = xs.Select(x => Spawn("Prefabs/alien_mine", "mine_t" + x, 0, 0)).ToArray();
+		for (int i = 0; i < 3; i++)
+		{
+			mines[i].transform.localPosition = new Vector3(xs[i], -320, -2);
+			Host.Trigger("OnTriggerEnter", mines[i].collider, coast.collider);
+			Assert.Equal(new[] { true, i > 0, i > 1 }, new[] { c_palm.mineTouch, c_watcher_tower.bomb, c_girl_sit.mine });
+		}
 		Frames(1);
-		Assert.False(c_palm.mineTouch);
-		Assert.Equal(palm.transform, GameObject.Find("palmdrop(Clone)").transform.parent);
-		Assert.NotNull(girl);
-
-		Host.Trigger("OnTriggerEnter", centre.collider, coast.collider);
-		Frames(1);
-		Assert.True(girl == null && left == null && centre == null);
+		Assert.False(c_palm.mineTouch || c_watcher_tower.bomb);
+		Assert.Equal(GameObject.Find("palm").transform, GameObject.Find("palmdrop(Clone)").transform.parent);
+		Assert.NotNull(GameObject.Find("watcher_fall(Clone)"));
+		Assert.True(girl == null);
 		Assert.Equal(c_game.obj.transform, GameObject.Find("girl_dead(Clone)").transform.parent);
 		NoExceptions();
 	}
