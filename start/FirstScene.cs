@@ -114,6 +114,7 @@ public static class FirstScene
 		GameObject name = Button("player_name", board.transform, 0, 280, 300, 60, typeof(c_player_name));
 		name.GetComponent<c_player_name>().namem = Label("name_text", name.transform, 0, 0, 3000, 1);
 		Button("close", board.transform, 390, -300, 100, 80, typeof(menuscore)).GetComponent<menuscore>().scoremenu = board;
+		ScoreWords(board.transform);
 		board.SetActiveRecursively(false);
 		return board;
 	}
@@ -169,6 +170,7 @@ public static class FirstScene
 		GameObject over = Creature("Prefabs/game_over", typeof(AudioSource), typeof(c_game_over));
 		over.GetComponent<c_game_over>().killList = Make("killList", over.transform, 0, 0, 0);
 		foreach (string part in new string[] { "eye", "alienfin", "tgame", "tover" }) Sprite(Make(part, over.transform, 0, 0, -1, typeof(object_mass)));
+		OverWords(over.transform);
 		for (int i = 0; i < 10; i++) Sprite(Make("alien" + i, over.transform, 0, 0, -1, typeof(object_mass)));
 	}
 
@@ -217,6 +219,8 @@ public static class FirstScene
 		cloud.label = cloud.labelScript.gameObject;
 		cloud.kill = Make("kill", cloud.transform, 0, 30, 0);
 		cloud.bonus = Make("bonus", cloud.transform, 0, 30, 0);
+		Words(cloud.kill.transform, 0, 0, 2600, "tkillsas", "tkills");
+		Words(cloud.bonus.transform, 0, 0, 2600, "tbonusas", "tbonus");
 		for (int i = 1; i <= 4; i++)
 		{
 			c_ship ship = Creature("Prefabs/ship" + i, typeof(AudioSource), typeof(c_ship)).GetComponent<c_ship>();
@@ -272,6 +276,7 @@ public static class FirstScene
 	{
 		GameObject banner = Make("lvl", null, 0, 100, -40, typeof(c_level_number));
 		banner.GetComponent<c_level_number>().number = new new_label[] { Label("lvl0", banner.transform, 60, 0, 5000, 1), Label("lvl1", banner.transform, 62, -2, 5000, 1) };
+		Words(banner.transform, -80, 0, 5000, "tlvlas", "tlvl");
 
 		GameObject ship = Make("alienShip", null, 0, 300, -10, typeof(c_alien_ship), typeof(Animation));
 		Sprite(ship);
@@ -328,6 +333,7 @@ public static class FirstScene
 		duallistscore counting = total.gameObject.AddComponent<duallistscore>();
 		counting.rotScript = turn;
 		counting.scoreScript = total;
+		ResultWords(page.transform);
 		return die;
 	}
 
@@ -351,6 +357,7 @@ public static class FirstScene
 		Button("sound_off", m.transform, -412, 316, 80, 80, typeof(c_sound_button), typeof(object_mass));
 		Button("music_on", m.transform, -312, 316, 80, 80, typeof(c_music_button), typeof(object_mass));
 		Button("music_off", m.transform, -312, 316, 80, 80, typeof(c_music_button), typeof(object_mass));
+		MenuWords(m.transform);
 		return m;
 	}
 
@@ -364,6 +371,7 @@ public static class FirstScene
 		g.AddComponent<create_baken>();
 		g.AddComponent<AudioSource>().playOnAwake = false;
 		Button("menu_button", g.transform, 468, 346, 80, 60, typeof(c_menu_button));
+		Words(Named(g.transform, "menu_button"), 0, 0, 3000, "tmenuas", "menu_button");
 		c_score score = Make("score_label", g.transform, 300, 340, -40, typeof(c_score)).GetComponent<c_score>();
 		score.size = 2600;
 
@@ -404,6 +412,7 @@ public static class FirstScene
 		TurningPage(page);
 		page.AddComponent<pause_game>();
 		if (script != null) page.AddComponent(script);
+		HintWords(page);
 		return page;
 	}
 
@@ -463,5 +472,102 @@ public static class FirstScene
 		Make("rocket", hint.shipPrefab.transform, 0, 20, 0, typeof(c_rocket), typeof(ConstantForce));
 		page.AddComponent<create_baken_tutorial>();
 		return page;
+	}
+
+	// A group of words: a label (new_label, menu font) for each key of the localisation table, one
+	// under another a line (size / 100 units) apart from (x, y), and at (x, y) the group's Asian text.
+	static GameObject Words(Transform parent, float x, float y, float size, string asian, params string[] keys)
+	{
+		for (int i = 0; i < keys.Length; i++) Label(keys[i], parent, x, y - size / 100 * i, size, 1);
+		return Asian(asian, parent, x, y);
+	}
+
+	// An Asian text: a TextMesh named by its Asian key base (asiatext adds the language), drawn with
+	// the material of the Resources/asianfont font, which localisation turns black. Its character
+	// size is left at TextMesh's default.
+	static GameObject Asian(string name, Transform parent, float x, float y)
+	{
+		GameObject go = Make(name, parent, x, y, -1, typeof(TextMesh), typeof(asiatext));
+		go.AddComponent<MeshRenderer>().sharedMaterial = (Resources.Load("asianfont") as Font).material;
+		return go;
+	}
+
+	// The menu's words on its buttons: PLAY, NEW GAME, SCORES, MORE GAMES on two lines. The scores'
+	// Asian text "tscoras" blinks its two tscor labels (anim_text), the second red.
+	static void MenuWords(Transform m)
+	{
+		Words(Named(m, "play"), 0, 0, 5000, "playt", "tplay");
+		Words(Named(m, "newgame"), 0, 0, 5000, "tnewgameas", "tnewgame");
+		anim_text blink = Words(Named(m, "score"), 0, 0, 5000, "tscoras").AddComponent<anim_text>();
+		blink.text1Script = Label("tscor", blink.transform, 0, 0, 5000, 1);
+		blink.text2Script = Label("tscor", blink.transform, 0, 0, 5000, 1);
+		blink.text2Script.anotherRed = true;
+		blink.text1 = blink.text1Script.gameObject;
+		blink.text2 = blink.text2Script.gameObject;
+		Words(Named(m, "moreg"), 0, 20, 4000, "other", "tmoreg", "tmoreg2");
+		Asian("games", Named(m, "moreg"), 0, -20);
+	}
+
+	// The score board's column heads over the rank and name and the score rows, and "Your Name:"
+	// left of the player's name.
+	static void ScoreWords(Transform board)
+	{
+		Words(board, -300, 240, 3000, "tplayertas", "tplayert");
+		Words(board, 0, 240, 3000, "tscoretas", "tscoret");
+		Words(board, -300, 280, 3000, "tynas", "tyn");
+	}
+
+	// The result page's words: "Your score:" left of the counting score, "Best score:" under it and
+	// "tap to continue" at the foot.
+	static void ResultWords(Transform page)
+	{
+		Words(page, -200, -150, 2600, "tysas", "tscore");
+		Words(page, -200, -190, 2600, "tbysas", "tbscore");
+		Words(page, 0, -260, 2600, "ttapas", "ttap");
+	}
+
+	// Game over's words: GAME on tgame, OVER on tover (both shown by c_game_over), restart and the
+	// two rating lines below.
+	static void OverWords(Transform over)
+	{
+		Words(Named(over, "tgame"), 0, 80, 8000, "tgoas", "tgo");
+		Words(Named(over, "tover"), 0, 0, 8000, "tgo2as", "tgo2");
+		Words(over, 0, -120, 4000, "trestartas", "trestart");
+		Words(over, 0, -200, 2600, "trateitas", "trateit");
+		Words(over, 0, -250, 3000, "trateit33as", "trateit33");
+	}
+
+	// Hint pages 1 to 16: how many numbered lines ("Ntut0", ...) the localisation table has for the
+	// page, then the lines only some languages have. Each of those takes the row its language leaves
+	// blank: "_0" the row above its number, "_2" two below, any other mark the row below.
+	static readonly string[] hintLines = { "0", "12 1_1 1_2 5_1 6_0", "4", "5", "4", "5 3_0", "4 2_0", "3 2_0", "4 0_1 1_ 2_ 2+ 3+ 4+", "3", "5 1_1", "4 0_1", "4", "5 4_0", "5", "6" };
+
+	// A hint page's words by its number N ("listNN"): the title "Ntuttit" (list14 has a second line)
+	// over its lines in the help font, the Asian title "Ntutastit" and text "Ntutas". list01's lines
+	// are "ttaptut" and "ttaptut1", list02 has "Tap to SHOOT" over its ship, list10's title minetext.
+	static void HintWords(GameObject page)
+	{
+		int n = int.Parse(page.name.Substring(4));
+		string[] lines = hintLines[n - 1].Split(' ');
+		for (int i = 0; i < int.Parse(lines[0]); i++) HintLine(page, n + "tut" + i, i);
+		for (int i = 1; i < lines.Length; i++)
+		{
+			int row = int.Parse(lines[i].Substring(0, lines[i].IndexOfAny(new[] { '_', '+' })));
+			HintLine(page, n + "tut" + lines[i], row + (lines[i].EndsWith("_0") ? -1 : lines[i].EndsWith("_2") ? 2 : 1));
+		}
+		Asian(n + "tutas", page.transform, 0, 180);
+		if (n > 2 && n < 16) Words(page.transform, 0, 250, 3400, n + "tutastit", n + "tuttit");
+		if (n == 14) Label("14tuttit2", page.transform, 0, 216, 3400, 1);
+		if (n == 1) { HintLine(page, "ttaptut", 0); HintLine(page, "ttaptut1", 1); }
+		if (n == 2) Words(page.transform, 214, -60, 2600, "ttsas", "tts", "tts2", "tts3");
+		if (n == 10) Named(page.transform, "10tuttit").gameObject.AddComponent<minetext>();
+	}
+
+	static void HintLine(GameObject page, string key, int row) { Label(key, page.transform, 0, 180 - 28 * row, 2400, 0); }
+
+	static Transform Named(Transform parent, string name)
+	{
+		foreach (Transform child in parent) if (child.name == name) return child;
+		return null;
 	}
 }

@@ -168,8 +168,11 @@ namespace UnityStandIn
 			foreach (KeyValuePair<Object, Object> pair in map.ToArray())
 				if (pair.Key is Component)
 					CopyFields(pair.Key, pair.Value, pair.Key.GetType(), map, !(pair.Key is MonoBehaviour));
+			// A copy made while a scene loads is one of its objects: it wakes with them.
 			foreach (GameObject g in Tree(result))
-				if (g.activeInHierarchy) foreach (Component c in g.components.ToArray()) if (!c.destroyed && g.activeInHierarchy) Wake(c);
+				if (g.activeInHierarchy) foreach (Component c in g.components.ToArray())
+					if (loading != null) loading.Add(c);
+					else if (!c.destroyed && g.activeInHierarchy) Wake(c);
 			return result;
 		}
 

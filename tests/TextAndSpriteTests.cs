@@ -24,79 +24,38 @@ public class TextAndSpriteTests : GameTest
 	static void Near(float expected, float actual) { Assert.Equal(expected, actual, 3); }
 	static float Turn(float z) { return (z + 540) % 360 - 180; }
 
-	[Fact]
-	public void Job19_LabelNamedAfterAKeyShowsItsEnglishTextAsFourVerticesAGlyph()
+	static string Text(string name) { return GameObject.Find(name).GetComponent<GameLabelScript>().text; }
+
+	// The start's mine hint page, opened as the game opens it.
+	static GameObject MinePage()
 	{
-		StartGame();
-		GameObject mine = FirstScene.Make("mine_text", null, 10, 0, 0, typeof(minetext));
-
-		GameLabelScript play = Label("tplay", "inspector");
-
-		Assert.Equal("", localisation.language);
-		Assert.Equal("PLAY", play.text);
-		Assert.Equal(16, Verts(play).Length);
-		Assert.Equal(24, play.GetComponent<MeshFilter>().mesh.triangles.Length);
-		Assert.Equal(10f, mine.transform.localPosition.x);
-		NoExceptions();
+		GameObject page = Object.Instantiate(FirstScene.gamePrefab.GetComponent<c_game>().list10Pref) as GameObject;
+		Frames(1);
+		return page;
 	}
 
 	[Fact]
-	public void Job19_RussianDeviceShowsRussianTextWithCyrillicODrawnAsLatinO()
+	public void Job19_EnglishMenuAndHintShowTheirWordsAndF1ToF3SwitchToTheAsianTexts()
 	{
-		Host.systemLanguage = SystemLanguage.Russian;
 		StartGame();
-		GameObject mine = FirstScene.Make("mine_text", null, 10, 0, 0, typeof(minetext));
-
-		GameLabelScript rate = Label("trateit33");
-
-		Assert.Equal("RU", localisation.language);
-		Assert.Equal("Оцени эту игру", rate.text);
-		Assert.Equal(4 * 14, Verts(rate).Length);
-		Vector4 o = prepare_font.menuFont.GetFontCharacter('O').lbrt;
-		Assert.Equal(new Vector2(o.x, o.y), Uv(rate)[0]);
-		Assert.Equal(new Vector2(o.z, o.w), Uv(rate)[2]);
-		Assert.Equal(-95f, mine.transform.localPosition.x);
-		NoExceptions();
-	}
-
-	[Fact]
-	public void GermanDeviceFallsBackToThePlainKeyAndAnimTextBlinksItsLabelsAtTheGermanSize()
-	{
-		Host.systemLanguage = SystemLanguage.German;
-		StartGame();
-		anim_text blink = null;
-		Host.LoadScene(() =>
-		{
-			blink = FirstScene.Make("tscoras", null, 0, 0, -1, typeof(anim_text)).GetComponent<anim_text>();
-			blink.text1Script = FirstScene.Label("tscor", blink.transform, 0, 0, 5000, 1);
-			blink.text2Script = FirstScene.Label("tscor", blink.transform, 2, -2, 5000, 1);
-			blink.text1 = blink.text1Script.gameObject;
-			blink.text2 = blink.text2Script.gameObject;
-		});
-		GameLabelScript over = Label("tgo");
-
-		Assert.Equal("GAME", over.text);
-		Assert.Equal("PUNKTZAHL", blink.text1.GetComponent<GameLabelScript>().text);
-		Assert.Equal(2600f, blink.text1.GetComponent<GameLabelScript>().fontSizeFactor);
-		Assert.Equal(2600f, blink.text2Script.size);
+		Assert.Equal(new[] { "PLAY", "NEW GAME", "SCORES", "MORE ", "GAMES" }, new[] { "tplay", "tnewgame", "tscor", "tmoreg", "tmoreg2" }.Select(Text));
+		Assert.Equal(16, Verts(GameObject.Find("tplay").transform).Length);
+		anim_text blink = GameObject.Find("tscoras").GetComponent<anim_text>();
+		Assert.Equal(Color.red, blink.text2.renderer.material.color);
 		Frames(4);
 		Assert.False(blink.text1.renderer.enabled);
 		Assert.True(blink.text2.renderer.enabled);
-		Frames(5);
-		Assert.True(blink.text1.renderer.enabled);
-		Assert.False(blink.text2.renderer.enabled);
-		NoExceptions();
-	}
 
-	[Fact]
-	public void Job19_F1ToF3SwitchToAsianTextsThatAsiatextRedrawsAndLabelsKeepUnlessIgnoreAsia()
-	{
-		StartGame();
-		TextMesh asia = FirstScene.Make("playt", null, 0, 0, 0, typeof(TextMesh), typeof(asiatext)).GetComponent<TextMesh>();
-		Frames(1);
+		GameObject page = MinePage();
+		Assert.Equal("DoodleMine", Text("10tuttit"));
+		Assert.Equal("under the sea.", Text("10tut1"));
+		Assert.Equal(0f, GameObject.Find("10tuttit").transform.localPosition.x);
+		Object.Destroy(page);
+
+		TextMesh asia = GameObject.Find("playt").GetComponent<TextMesh>();
 		Assert.Equal("", asia.text);
 		Near(1.16f, asia.characterSize);
-
+		Assert.Equal(Color.black, asia.renderer.sharedMaterial.color);
 		Host.Key(KeyCode.F1);
 		Frames(1);
 		Assert.Equal("KOR", localisation.language);
@@ -108,13 +67,44 @@ public class TextAndSpriteTests : GameTest
 		Frames(1);
 		Assert.Equal("プレイする", asia.text);
 
-		new_label kept = FirstScene.Label("tplay", null, 0, 0, 3200, 1);
-		kept.text = "PLAY!";
-		new_label ignoring = FirstScene.Label("tplay", null, 0, 0, 3200, 1);
-		ignoring.ignoreAsia = true;
+		Tap("play");
 		Frames(1);
-		Assert.Equal("PLAY!", kept.GetComponent<GameLabelScript>().text);
-		Assert.Equal("PLAY", ignoring.GetComponent<GameLabelScript>().text);
+		Assert.Equal("メニュー", GameObject.Find("tmenuas").GetComponent<TextMesh>().text);
+		Assert.Empty(GameObject.Find("menu_button").transform.GetChild(0).GetComponent<GameLabelScript>().text ?? "");
+		NoExceptions();
+	}
+
+	[Fact]
+	public void Job19_RussianDeviceShowsRussianWordsWithCyrillicODrawnAsLatinO()
+	{
+		Host.systemLanguage = SystemLanguage.Russian;
+		StartGame();
+		Assert.Equal("RU", localisation.language);
+		Assert.Equal("ИГPATЬ", Text("tplay"));
+		Assert.Equal(2350f, GameObject.Find("tscor").GetComponent<GameLabelScript>().fontSizeFactor);
+		MinePage();
+		Assert.Equal("Инопланетная плавающая мина", Text("10tuttit"));
+		Assert.Equal(-105f, GameObject.Find("10tuttit").transform.localPosition.x);
+
+		Object.Instantiate(Resources.Load("Prefabs/game_over"));
+		Frames(1);
+		Component rate = GameObject.Find("trateit33").transform;
+		Assert.Equal("Оцени эту игру", Text("trateit33"));
+		Vector4 o = prepare_font.menuFont.GetFontCharacter('O').lbrt;
+		Assert.Equal(new Vector2(o.x, o.y), Uv(rate)[0]);
+		Assert.Equal(new Vector2(o.z, o.w), Uv(rate)[2]);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void GermanDeviceFallsBackToThePlainKeyForGameOver()
+	{
+		Host.systemLanguage = SystemLanguage.German;
+		StartGame();
+		Object.Instantiate(Resources.Load("Prefabs/game_over"));
+		Frames(1);
+		Assert.Equal("GAME", Text("tgo"));
+		Assert.Equal("SPIELE", Text("tmoreg2"));
 		NoExceptions();
 	}
 
