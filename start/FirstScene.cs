@@ -153,6 +153,7 @@ public static class FirstScene
 		GameObject tip = Host.Prefab("Prefabs/score_label_tutorial");
 		tip.AddComponent<c_number_label_tutorial>().labelScript = tip.AddComponent<new_label>();
 		CoastClocks();
+		Explosion();
 	}
 
 	// The clock (its hand counts down) with the bulldozer's or the ship's icon, the bulldozer that
@@ -288,8 +289,8 @@ public static class FirstScene
 		create_alien_game boss = mom.GetComponent<create_alien_game>();
 		boss.momDie = MomDie();
 		boss.momDieMat = new Material[] { new Material(Shader.Find("SimpleAlpha")), new Material(Shader.Find("SimpleAlpha")), new Material(Shader.Find("SimpleAlpha")) };
-		boss.list11Pref = HintPage("list11", null);
-		boss.list12Pref = HintPage("list12", null);
+		boss.list11Pref = List11Page();
+		boss.list12Pref = List12Page();
 		boss.list15Pref = HintPage("list15", null);
 	}
 
@@ -376,10 +377,10 @@ public static class FirstScene
 		game.list7Pref = HintPage("list07", null);
 		game.list8Pref = HintPage("list08", null);
 		game.list9Pref = HintPage("list09", null);
-		game.list10Pref = HintPage("list10", null);
-		game.list13Pref = HintPage("list13", null);
-		game.list14Pref = HintPage("list14", null);
-		game.list16Pref = HintPage("list16", null);
+		game.list10Pref = List10Page();
+		game.list13Pref = List13Page();
+		game.list14Pref = List14Page();
+		game.list16Pref = List16Page();
 		return g;
 	}
 
@@ -431,9 +432,9 @@ public static class FirstScene
 		list05 demo = page.GetComponent<list05>();
 		demo.marine = Make("marine", page.transform, 0, -100, -1);
 		Sprite(demo.marine);
-		demo.finger = Make("finger", page.transform, -150, -200, -3, typeof(c_move), typeof(c_finger_tap));
-		Sprite(demo.finger);
-		demo.fingerMove = demo.finger.GetComponent<c_move>();
+		demo.fingerMove = Finger(page);
+		demo.fingerMove.destinationPoint = new Vector3(-10, -60, 0);
+		demo.finger = demo.fingerMove.gameObject;
 		demo.subDestroy = Host.Prefab(null);
 		Sprite(demo.subDestroy);
 		demo.subDestroy.AddComponent<complex_anim>();
@@ -462,6 +463,150 @@ public static class FirstScene
 		sail.timer1 = false;
 		Make("rocket", hint.shipPrefab.transform, 0, 20, 0, typeof(c_rocket), typeof(ConstantForce));
 		page.AddComponent<create_baken_tutorial>();
+		return page;
+	}
+
+	// A page's finger at the start point the pages put it back to: it moves on the page's own clock
+	// and shows each tap.
+	static c_move Finger(GameObject page)
+	{
+		GameObject finger = Make("finger", page.transform, -150, -200, -3, typeof(c_move), typeof(c_finger_tap));
+		Sprite(finger);
+		c_move move = finger.GetComponent<c_move>();
+		move.timer1 = false;
+		return move;
+	}
+
+	// A wreck a page leaves: frames played on the page's own clock, then it is gone.
+	static GameObject Wreck(string name)
+	{
+		GameObject wreck = Host.Prefab(null);
+		wreck.name = name;
+		Sprite(wreck);
+		complex_anim frames = wreck.AddComponent<complex_anim>();
+		frames.free = false;
+		frames.autoDestroy = true;
+		return wreck;
+	}
+
+	// A page's own sound besides its first one (the page's audio).
+	static AudioSource Sound(GameObject page, string name)
+	{
+		return Make(name, page.transform, 0, 0, 0, typeof(AudioSource)).audio;
+	}
+
+	// The blast that rockets, mines and torpedoes leave: its frames (simple_anim's defaults) played once.
+	static void Explosion()
+	{
+		GameObject blast = Host.Prefab("Prefabs/explosion");
+		Sprite(blast);
+		blast.AddComponent<simple_anim>().once = true;
+	}
+
+	// The mine hint: a mine that comes up at a random point (its frames backwards) and the finger
+	// that taps it, after which it plays forwards and hides.
+	static GameObject List10Page()
+	{
+		GameObject page = HintPage("list10", typeof(list10));
+		list10 demo = page.GetComponent<list10>();
+		demo.alienMine = Make("alienMine", page.transform, 0, 0, -1);
+		Sprite(demo.alienMine);
+		demo.mineAnim = demo.alienMine.AddComponent<simple_anim>();
+		demo.mineAnim.timer1 = false;
+		demo.fingerMove = Finger(page);
+		demo.finger = demo.fingerMove.gameObject;
+		return page;
+	}
+
+	// The torpedo hint: a torpedo that falls from where the page puts it back at a ship below the
+	// line of a miss (y -100; -120 is a plain choice), the finger that taps it, their wrecks; the
+	// ship's and the tap's sounds besides the page's (the miss).
+	static GameObject List11Page()
+	{
+		GameObject page = HintPage("list11", typeof(list11));
+		page.AddComponent<AudioSource>();
+		list11 demo = page.GetComponent<list11>();
+		demo.torpeda = Make("torpeda", page.transform, 0, 230, -1, typeof(Rigidbody), typeof(c_torpeda_tutorial));
+		Sprite(demo.torpeda);
+		demo.ship = Make("ship", page.transform, 0, -120, -0.5f);
+		Sprite(demo.ship);
+		demo.fingerMove = Finger(page);
+		demo.finger = demo.fingerMove.gameObject;
+		demo.alienDie = Wreck("alienDie");
+		demo.shipEnd = Wreck("shipEnd");
+		demo.shipSound = Sound(page, "shipSound");
+		demo.blow = Sound(page, "blow");
+		return page;
+	}
+
+	// The zigzag hint: a zigzag that falls from where the page puts it back, turning side to side,
+	// the finger that chases and taps it low down, its wreck.
+	static GameObject List12Page()
+	{
+		GameObject page = HintPage("list12", typeof(list12));
+		page.AddComponent<AudioSource>();
+		list12 demo = page.GetComponent<list12>();
+		demo.zigzag = Make("zigzag", page.transform, 0, 240, -0.5f, typeof(Rigidbody), typeof(ConstantForce), typeof(c_zigzag_tutorial));
+		Sprite(demo.zigzag);
+		demo.fingerMove = Finger(page);
+		demo.finger = demo.fingerMove.gameObject;
+		demo.destoyZig = Wreck("destoyZig");
+		return page;
+	}
+
+	// The hose killer hint: an alien whose ten frames take the ship at the ninth, then hide it
+	// (autoHide: hobotStart shows it again; ten frames is the plainest count past nine; the
+	// place, low on the page, is a plain choice).
+	static GameObject List13Page()
+	{
+		GameObject page = HintPage("list13", typeof(list13));
+		page.AddComponent<AudioSource>();
+		list13 demo = page.GetComponent<list13>();
+		demo.shipHobot = Make("shipHobot", page.transform, 0, -100, -1);
+		Sprite(demo.shipHobot);
+		demo.alienHobot = Make("alienHobot", page.transform, 0, -100, -2);
+		Sprite(demo.alienHobot);
+		demo.alienHobotAnim = demo.alienHobot.AddComponent<complex_anim>();
+		demo.alienHobotAnim.timer1 = false;
+		demo.alienHobotAnim.free = false;
+		demo.alienHobotAnim.autoHide = true;
+		demo.alienHobotAnim.frame_quantity = 10;
+		return page;
+	}
+
+	// The helicopter hint: a helicopter that flies in from where reset() puts it, hovers at the middle
+	// and flies off past -200 before the next loop (speed -150 is the plainest that fits the loop's
+	// times), the rockets that each tap fires (the launch clip) and the finger, first bound for
+	// reset()'s point.
+	static GameObject List14Page()
+	{
+		GameObject page = HintPage("list14", typeof(list14));
+		page.AddComponent<AudioSource>().clip = Resources.Load("Sound/rocket_launch") as AudioClip;
+		list14 demo = page.GetComponent<list14>();
+		demo.helicopter = Make("helicopter", page.transform, 215, -100, 0, typeof(c_smooth_rotation), typeof(c_heli_tutor));
+		Sprite(demo.helicopter);
+		demo.helicopter.GetComponent<c_smooth_rotation>().timer1 = false;
+		demo.helicopter.GetComponent<c_heli_tutor>().speed = -150;
+		demo.rocket1 = Make("rocket1", demo.helicopter.transform, -23, -14, -1.4f, typeof(Rigidbody), typeof(ConstantForce), typeof(c_rocket));
+		demo.rocket2 = Make("rocket2", demo.helicopter.transform, -23, -14, -0.6f, typeof(Rigidbody), typeof(ConstantForce), typeof(c_rocket));
+		foreach (GameObject rocket in new GameObject[] { demo.rocket1, demo.rocket2 })
+		{
+			rocket.transform.localEulerAngles = new Vector3(0, 0, 114);
+			rocket.GetComponent<c_rocket>().timer1 = false;
+		}
+		demo.fingerMove = Finger(page);
+		demo.fingerMove.destinationPoint = new Vector3(0, -120, 0);
+		demo.finger = demo.fingerMove.gameObject;
+		demo.heliSound = Sound(page, "heliSound");
+		return page;
+	}
+
+	// The ship clock hint: the page's sound and its second one, both started on waking.
+	static GameObject List16Page()
+	{
+		GameObject page = HintPage("list16", typeof(list16));
+		page.AddComponent<AudioSource>();
+		page.GetComponent<list16>().sound = Sound(page, "sound");
 		return page;
 	}
 }

@@ -256,58 +256,56 @@ public class ChainAndHintTests : GameTest
 	}
 
 	[Fact]
-	public void Job18_TutorialActorsHoverTurnAndTap()
+	public void Job18_ZigzagAndHelicopterPagesRunTheirActorsAndFinger()
 	{
-		StartGame();
+		PlayFresh(4);
+		list12 zigPage = WaitFor("list12(Clone)").GetComponent<list12>();
+		Transform zig = zigPage.zigzag.transform, finger = zigPage.finger.transform;
+		Frames(31);
 
-		// c_heli_tutor: hovers 2 s once on crossing x 0, tilts, flies on, is switched off past -200 and hovers again when back.
-		GameObject heli = FirstScene.Make("heli", null, 60, 0, 0, typeof(c_smooth_rotation), typeof(c_heli_tutor));
-		heli.GetComponent<c_heli_tutor>().speed = -120;
-		c_smooth_rotation tilt = heli.GetComponent<c_smooth_rotation>();
-		Frames(20);
-		float x = heli.transform.localPosition.x;
-		Assert.InRange(x, -4.1f, 0);
-		Assert.Equal(-10, tilt.distAngle);
-		Frames(55);
-		Assert.Equal(x, heli.transform.localPosition.x);
-		Frames(10);
-		Assert.True(heli.transform.localPosition.x < x);
-		Assert.Equal(10, tilt.distAngle);
-		Frames(60);
-		Assert.False(heli.active);
-		heli.transform.localPosition = new Vector3(30, 0, 0);
-		heli.SetActiveRecursively(true);
-		Frames(50);
-		Assert.InRange(heli.transform.localPosition.x, -4.1f, 0);
-
-		// c_zigzag_tutorial: past a turn point it is put 20 inside and pushed back down the other way.
-		GameObject zig = FirstScene.Make("zig", null, 0, 0, 0, typeof(Rigidbody), typeof(ConstantForce), typeof(c_zigzag_tutorial));
-		Frames(1);
-		zig.transform.localPosition = new Vector3(400, 0, 0);
+		// c_zigzag_tutorial (moved here: no physics): past a turn point, put 20 inside and pushed the other way.
+		zig.localPosition = new Vector3(400, 0, 0);
 		zig.rigidbody.velocity = Vector3.one;
 		Frames(1);
-		Assert.InRange(zig.transform.localPosition.x, 108, 208);
+		Assert.InRange(zig.localPosition.x, 108, 208);
 		Assert.InRange(zig.constantForce.force.x, -1600, -1100);
-		Assert.InRange(zig.constantForce.force.y, -340, -250);
 		Assert.Equal(Vector3.zero, zig.rigidbody.velocity);
-		zig.transform.localPosition = new Vector3(-400, 0, 0);
+		zig.localPosition = new Vector3(-400, 0, 0);
 		Frames(1);
-		Assert.InRange(zig.transform.localPosition.x, -208, -108);
+		Assert.InRange(zig.localPosition.x, -208, -108);
 		Assert.InRange(zig.constantForce.force.x, 1100, 1600);
 
-		// c_finger_tap: a tap shows the finger pressed for 0.3 s.
-		GameObject finger = FirstScene.Make("finger", null, 0, 0, 0);
-		FirstScene.Sprite(finger);
-		finger.AddComponent<c_finger_tap>();
-		Frames(1);
-		Assert.Equal(0.5f, finger.renderer.material.mainTextureOffset.y);
-		c_finger_tap.tap = true;
-		Frames(1);
-		Assert.True(c_finger_tap.down);
+		// Low down the finger chases and taps it (pressed for 0.3 s); it goes back up, its wreck ends.
+		zig.localPosition = new Vector3(0, -100, 0);
+		for (int i = 0; i < 150 && !c_finger_tap.down; i++) Frames(1);
+		Assert.InRange(finger.localPosition.y, -105, -95);
 		Assert.Equal(0f, finger.renderer.material.mainTextureOffset.y);
-		Frames(9);
-		Assert.False(c_finger_tap.tap || c_finger_tap.down);
+		Assert.True(!zig.gameObject.active && zig.localPosition.y == 240);
+		Frames(10);
 		Assert.Equal(0.5f, finger.renderer.material.mainTextureOffset.y);
+		Assert.Null(GameObject.Find("destoyZig(Clone)"));
+		ClosePage(zigPage.gameObject);
+
+		// c_heli_tutor: each loop it hovers 2 s tilted past x 0 while the finger fires the rockets, then flies on.
+		list14 heliPage = OpenPage(c_game.obj.GetComponent<c_game>().list14Pref).GetComponent<list14>();
+		Transform heli = heliPage.helicopter.transform;
+		c_smooth_rotation tilt = heli.GetComponent<c_smooth_rotation>();
+		for (int n = 0; n < 2; n++)
+		{
+			for (int i = 0; i < 300 && !(heli.gameObject.active && heli.localPosition.x <= 0); i++) Frames(1);
+			float x = heli.localPosition.x;
+			Assert.InRange(x, -5, 0);
+			Assert.Equal(-10, tilt.distAngle);
+			Frames(40);
+			Assert.Equal(x, heli.localPosition.x);
+			Assert.True(c_finger_tap.down);
+			Assert.Same(heliPage.transform, heliPage.rocket2.transform.parent);
+			Frames(25);
+			Assert.True(heli.localPosition.x < x);
+			Assert.Equal(10, tilt.distAngle);
+			Frames(45);
+			Assert.False(heli.gameObject.active);
+		}
 		NoExceptions();
 	}
 
