@@ -117,29 +117,22 @@ public class GameSessionTests : GameTest
 	public void Job9_CreatureBagDrawsEachKindOnceAndKindsOpenOnTheMinuteMarks()
 	{
 		StartGame();
-		// Kinds told apart by where they leave the screen, soon after they enter.
-		float[] ends = { 701, 702, 703 };
-		string[] paths = { "Prefabs/birdsmall", "Prefabs/birdbig", "Prefabs/dolphinAlpha" };
-		for (int i = 0; i < 3; i++)
-		{
-			c_linear_move move = FirstScene.Creature(paths[i], typeof(c_sprite), typeof(c_linear_move), i == 2 ? typeof(c_dolphin) : typeof(c_bird)).GetComponent<c_linear_move>();
-			move.destroyMin = -ends[i];
-			move.destroyMax = ends[i];
-		}
 		UnityEngine.Random.seed = 1;
 		Play(2);
 
 		// Each three draws give two birds and a dolphin: every open kind once before any repeats.
+		string[] kindsOnce = { "big", "dolphin", "small" };
 		var seen = new System.Collections.Generic.HashSet<int>();
-		var kinds = new System.Collections.Generic.List<float>();
+		var kinds = new System.Collections.Generic.List<string>();
 		Assert.True(RunUntil(() =>
 		{
 			foreach (c_linear_move m in Object.FindObjectsOfType(typeof(c_linear_move)))
-				if (seen.Add(m.GetInstanceID())) kinds.Add(m.destroyMax);
+				if ((m.GetComponent<c_bird>() != null || m.GetComponent<c_dolphin>() != null) && seen.Add(m.GetInstanceID()))
+					kinds.Add(m.GetComponent<c_dolphin>() != null ? "dolphin" : m.GetComponent<c_bird>().big ? "big" : "small");
 			return kinds.Count >= 6;
 		}, 60));
-		Assert.Equal(ends, kinds.Take(3).OrderBy(x => x));
-		Assert.Equal(ends, kinds.Skip(3).Take(3).OrderBy(x => x));
+		Assert.Equal(kindsOnce, kinds.Take(3).OrderBy(x => x));
+		Assert.Equal(kindsOnce, kinds.Skip(3).Take(3).OrderBy(x => x));
 
 		// A 30 s mark opens its kind as the clock passes the next even second; past the level's 240 s no more open.
 		(float time, int open, int closed)[] marks = { (90, 3, 8), (120, 8, 4), (180, 4, 5), (400, 5, 7) };

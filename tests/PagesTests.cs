@@ -82,7 +82,7 @@ public class PagesTests : GameTest
 	public void Job16_PageClosesOnAFreshPressOnceSettledAndShowsOneAdIn120Seconds()
 	{
 		StartGame();
-		GameObject prefab = FirstScene.HintPage("list09", null);
+		GameObject prefab = FirstScene.gamePrefab.GetComponent<c_game>().list9Pref;
 		prefab.GetComponent<kill_list>().interstitialZoneIndex = 2;
 		c_smooth_rotation turn = (Object.Instantiate(prefab) as GameObject).GetComponent<c_smooth_rotation>();
 
