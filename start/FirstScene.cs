@@ -622,15 +622,12 @@ public static class FirstScene
 	// The alien submarine hint: a submarine that comes up, a finger that taps it, its wreck and score.
 	static GameObject List05Page()
 	{
-		GameObject page = HintPage("list05", typeof(list05));
-		page.AddComponent<AudioSource>();
-		list05 demo = page.GetComponent<list05>();
-		demo.marine = Make("marine", page.transform, 0, -100, -1);
-		Sprite(demo.marine);
-		demo.fingerMove = Finger(page.transform, -150, -200, -3, new Vector3(-10, -60, 0));
+		list05 demo = DemoPage<list05>("list05");
+		demo.marine = Part("marine", demo.transform, 0, -100, -1);
+		demo.fingerMove = Finger(demo, -150, -200, -3, new Vector3(-10, -60, 0));
 		demo.finger = demo.fingerMove.gameObject;
 		demo.subDestroy = Wreck("subDestroy");
-		return page;
+		return demo.gameObject;
 	}
 
 	// The buoy attack hint: a chain of nine buoys (c_unempty_tutor), an attacker that lands on it,
@@ -935,11 +932,10 @@ public static class FirstScene
 	{
 		GameObject page = HintPage("list10", typeof(list10));
 		list10 demo = page.GetComponent<list10>();
-		demo.alienMine = Make("alienMine", page.transform, 0, 0, -1);
-		Sprite(demo.alienMine);
+		demo.alienMine = Part("alienMine", page.transform, 0, 0, -1);
 		demo.mineAnim = demo.alienMine.AddComponent<simple_anim>();
 		demo.mineAnim.timer1 = false;
-		demo.fingerMove = Finger(page.transform, -150, -200, -3, Vector3.zero);
+		demo.fingerMove = Finger(demo, -150, -200, -3, Vector3.zero);
 		demo.finger = demo.fingerMove.gameObject;
 		return page;
 	}
@@ -949,35 +945,28 @@ public static class FirstScene
 	// ship's and the tap's sounds besides the page's (the miss).
 	static GameObject List11Page()
 	{
-		GameObject page = HintPage("list11", typeof(list11));
-		page.AddComponent<AudioSource>();
-		list11 demo = page.GetComponent<list11>();
-		demo.torpeda = Make("torpeda", page.transform, 0, 230, -1, typeof(Rigidbody), typeof(c_torpeda_tutorial));
-		Sprite(demo.torpeda);
-		demo.ship = Make("ship", page.transform, 0, -120, -0.5f);
-		Sprite(demo.ship);
-		demo.fingerMove = Finger(page.transform, -150, -200, -3, Vector3.zero);
+		list11 demo = DemoPage<list11>("list11");
+		demo.torpeda = Part("torpeda", demo.transform, 0, 230, -1, typeof(Rigidbody), typeof(c_torpeda_tutorial));
+		demo.ship = Part("ship", demo.transform, 0, -120, -0.5f);
+		demo.fingerMove = Finger(demo, -150, -200, -3, Vector3.zero);
 		demo.finger = demo.fingerMove.gameObject;
 		demo.alienDie = Wreck("alienDie");
 		demo.shipEnd = Wreck("shipEnd");
-		demo.shipSound = Sound("shipSound", page.transform);
-		demo.blow = Sound("blow", page.transform);
-		return page;
+		demo.shipSound = Sound("shipSound", demo.transform);
+		demo.blow = Sound("blow", demo.transform);
+		return demo.gameObject;
 	}
 
 	// The zigzag hint: a zigzag that falls from where the page puts it back, turning side to side,
 	// the finger that chases and taps it low down, its wreck.
 	static GameObject List12Page()
 	{
-		GameObject page = HintPage("list12", typeof(list12));
-		page.AddComponent<AudioSource>();
-		list12 demo = page.GetComponent<list12>();
-		demo.zigzag = Make("zigzag", page.transform, 0, 240, -0.5f, typeof(Rigidbody), typeof(ConstantForce), typeof(c_zigzag_tutorial));
-		Sprite(demo.zigzag);
-		demo.fingerMove = Finger(page.transform, -150, -200, -3, Vector3.zero);
+		list12 demo = DemoPage<list12>("list12");
+		demo.zigzag = Part("zigzag", demo.transform, 0, 240, -0.5f, typeof(Rigidbody), typeof(ConstantForce), typeof(c_zigzag_tutorial));
+		demo.fingerMove = Finger(demo, -150, -200, -3, Vector3.zero);
 		demo.finger = demo.fingerMove.gameObject;
 		demo.destoyZig = Wreck("destoyZig");
-		return page;
+		return demo.gameObject;
 	}
 
 	// The hose killer hint: an alien whose ten frames take the ship at the ninth, then hide it
@@ -985,19 +974,15 @@ public static class FirstScene
 	// place, low on the page, is a plain choice).
 	static GameObject List13Page()
 	{
-		GameObject page = HintPage("list13", typeof(list13));
-		page.AddComponent<AudioSource>();
-		list13 demo = page.GetComponent<list13>();
-		demo.shipHobot = Make("shipHobot", page.transform, 0, -100, -1);
-		Sprite(demo.shipHobot);
-		demo.alienHobot = Make("alienHobot", page.transform, 0, -100, -2);
-		Sprite(demo.alienHobot);
+		list13 demo = DemoPage<list13>("list13");
+		demo.shipHobot = Part("shipHobot", demo.transform, 0, -100, -1);
+		demo.alienHobot = Part("alienHobot", demo.transform, 0, -100, -2);
 		demo.alienHobotAnim = demo.alienHobot.AddComponent<complex_anim>();
 		demo.alienHobotAnim.timer1 = false;
 		demo.alienHobotAnim.free = false;
 		demo.alienHobotAnim.autoHide = true;
 		demo.alienHobotAnim.frame_quantity = 10;
-		return page;
+		return demo.gameObject;
 	}
 
 	// The helicopter hint: a helicopter that flies in from where reset() puts it, hovers at the middle
@@ -1006,11 +991,9 @@ public static class FirstScene
 	// reset()'s point.
 	static GameObject List14Page()
 	{
-		GameObject page = HintPage("list14", typeof(list14));
-		page.AddComponent<AudioSource>().clip = Resources.Load("Sound/rocket_launch") as AudioClip;
-		list14 demo = page.GetComponent<list14>();
-		demo.helicopter = Make("helicopter", page.transform, 215, -100, 0, typeof(c_smooth_rotation), typeof(c_heli_tutor));
-		Sprite(demo.helicopter);
+		list14 demo = DemoPage<list14>("list14");
+		demo.audio.clip = Resources.Load("Sound/rocket_launch") as AudioClip;
+		demo.helicopter = Part("helicopter", demo.transform, 215, -100, 0, typeof(c_smooth_rotation), typeof(c_heli_tutor));
 		demo.helicopter.GetComponent<c_smooth_rotation>().timer1 = false;
 		demo.helicopter.GetComponent<c_heli_tutor>().speed = -150;
 		demo.rocket1 = Make("rocket1", demo.helicopter.transform, -23, -14, -1.4f, typeof(Rigidbody), typeof(ConstantForce), typeof(c_rocket));
@@ -1020,18 +1003,17 @@ public static class FirstScene
 			rocket.transform.localEulerAngles = new Vector3(0, 0, 114);
 			rocket.GetComponent<c_rocket>().timer1 = false;
 		}
-		demo.fingerMove = Finger(page.transform, -150, -200, -3, new Vector3(0, -120, 0));
+		demo.fingerMove = Finger(demo, -150, -200, -3, new Vector3(0, -120, 0));
 		demo.finger = demo.fingerMove.gameObject;
-		demo.heliSound = Sound("heliSound", page.transform);
-		return page;
+		demo.heliSound = Sound("heliSound", demo.transform);
+		return demo.gameObject;
 	}
 
 	// The ship clock hint: the page's sound and its second one, both started on waking.
 	static GameObject List16Page()
 	{
-		GameObject page = HintPage("list16", typeof(list16));
-		page.AddComponent<AudioSource>();
-		page.GetComponent<list16>().sound = Sound("sound", page.transform);
-		return page;
+		list16 demo = DemoPage<list16>("list16");
+		demo.sound = Sound("sound", demo.transform);
+		return demo.gameObject;
 	}
 }
