@@ -452,8 +452,7 @@ public static class FirstScene
 		c_game game = g.AddComponent<c_game>();
 		g.AddComponent<create_baken>();
 		g.AddComponent<AudioSource>().playOnAwake = false;
-		Button("menu_button", g.transform, 468, 346, 80, 60, typeof(c_menu_button));
-		Words(Named(g.transform, "menu_button"), 0, 0, 3000, "tmenuas", "menu_button");
+		Words(Button("menu_button", g.transform, 468, 346, 80, 60, typeof(c_menu_button)).transform, 0, 0, 3000, "tmenuas", "menu_button");
 		c_score score = Make("score_label", g.transform, 300, 340, -40, typeof(c_score)).GetComponent<c_score>();
 		score.size = 2600;
 
@@ -485,7 +484,7 @@ public static class FirstScene
 		complex_anim nut = Sheet("Prefabs/palmdrop", 2, 5, 10);
 		nut.autoDestroy = true;
 		nut.gameObject.AddComponent<c_palm_drop>().anim = nut;
-		Sound(nut.gameObject);
+		OwnSound(nut.gameObject);
 		Sprite(Host.Prefab("Prefabs/defilement_palm"));
 
 		// The girl sits where her walk back ends (below x 38); girl_down is her again. Her drink plays
@@ -495,11 +494,15 @@ public static class FirstScene
 		drink.name = "drink";
 		drink.AddComponent<simple_anim>().once = true;
 		dead.name = "girl_dead";
-		foreach (GameObject go in new GameObject[] { drink, dead, Make("girl", g.transform, 0, 0, 0), Host.Prefab("Prefabs/girl_down") })
+		foreach (GameObject go in new GameObject[] { drink, dead })
 		{
 			Sprite(go);
 			go.transform.localPosition = seat;
-			if (go == drink || go == dead) continue;
+		}
+		foreach (GameObject go in new GameObject[] { Make("girl", g.transform, 0, 0, 0), Host.Prefab("Prefabs/girl_down") })
+		{
+			Sprite(go);
+			go.transform.localPosition = seat;
 			go.AddComponent<BoxCollider>().size = new Vector3(60, 60, 1);
 			c_girl_sit sit = go.AddComponent<c_girl_sit>();
 			sit.drinkPref = drink;
@@ -525,7 +528,7 @@ public static class FirstScene
 		complex_anim fall = Sheet(null, 15, 1, 15);
 		fall.name = "watcher_fall";
 		fall.gameObject.AddComponent<c_watcher_fall>().anim = fall;
-		Sound(fall.gameObject);
+		OwnSound(fall.gameObject);
 		tower.GetComponent<c_watcher_tower>().watcherFall = fall.gameObject;
 		complex_anim crouch = Sheet("Prefabs/watcher_crouch", 11, 1, 11);
 		crouch.autoDestroy = true;
@@ -539,7 +542,7 @@ public static class FirstScene
 		simple_anim bell = ring.AddComponent<simple_anim>();
 		bell.frame_quantity = 11;
 		ring.AddComponent<c_watcher_ring>().anim = bell;
-		Sound(ring);
+		OwnSound(ring);
 		Sprite(watcher);
 		Sprite(ring);
 	}
@@ -557,7 +560,7 @@ public static class FirstScene
 	}
 
 	// A sound its code plays by hand, not on awake; the clip is a blank placeholder.
-	static void Sound(GameObject go)
+	static void OwnSound(GameObject go)
 	{
 		AudioSource source = go.AddComponent<AudioSource>();
 		source.playOnAwake = false;
