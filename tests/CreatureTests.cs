@@ -443,6 +443,11 @@ public class CreatureTests : GameTest
 		Assert.All(rockets, r => Assert.True(r.GetComponent<c_subrocket>().oN));
 		Host.Trigger("OnTriggerEnter", rockets[0].collider, mom.collider);
 		Assert.Equal(14 - 14 / 5f, c_game.alienMomsHelth, 3);
+
+		// Its rockets gone, it closes the hatch and dives while the round goes on.
+		Frames(90);
+		Assert.True(create_alien_game.obj.active);
+		Assert.Empty(Named("rocksub(Clone)"));
 		NoExceptions();
 	}
 

@@ -150,7 +150,16 @@ public class GameSessionTests : GameTest
 	public void Job9_HelicopterAtNinetySecondsAndShipClockOnLevelFourHoldsShipsBack()
 	{
 		StartGame();
+		Tap("sound_on");
 		Play(4, 16);
+		// Looped clips on the clock's page, which it starts itself, so that the stand-in's blank sounds
+		// show whether it plays them.
+		foreach (AudioSource s in c_game.obj.GetComponent<c_game>().list16Pref.GetComponentsInChildren<AudioSource>())
+		{
+			s.clip = new AudioClip();
+			s.loop = true;
+			s.playOnAwake = false;
+		}
 
 		// One port ship at a time on this level, none while the clock runs.
 		int most = 0;
@@ -167,7 +176,8 @@ public class GameSessionTests : GameTest
 		Assert.InRange(c_game.gameTime, 120f, 180f);
 		Assert.Equal(0, c_game.shipsOnScreen);
 		Assert.Contains(c_game.shipClock.GetComponentsInChildren<Transform>(), t => t.name == "ship_ico(Clone)");
-		Assert.NotNull(Clone("list16"));
+		// Its page keeps quiet with the sound off.
+		Assert.False(Clone("list16").audio.isPlaying || Clone("list16").GetComponent<list16>().sound.isPlaying);
 		Host.Run(0.6f);
 		Host.Tap(512, 384);
 		Assert.True(RunUntil(() => Clone("list16") == null, 3));

@@ -97,13 +97,13 @@ public class TextAndSpriteTests : GameTest
 	}
 
 	[Fact]
-	public void GermanDeviceFallsBackToThePlainKeyForGameOver()
+	public void GermanDeviceShowsGermanWordsOnGameOver()
 	{
 		Host.systemLanguage = SystemLanguage.German;
 		StartGame();
 		Object.Instantiate(Resources.Load("Prefabs/game_over"));
 		Frames(1);
-		Assert.Equal("GAME", Text("tgo"));
+		Assert.Equal("SPIEL", Text("tgo"));
 		Assert.Equal("SPIELE", Text("tmoreg2"));
 		NoExceptions();
 	}
@@ -126,6 +126,13 @@ public class TextAndSpriteTests : GameTest
 		v = Verts(label);
 		Near(v[7].x, v[11].x);
 		Near(-v.Max(p => p.x), v.Min(p => p.x));
+		// Aligned again, each line moves from where it stands.
+		label.SetAlignment(TextAlignment.Center);
+		label.SetAlignment(TextAlignment.Center);
+		v = Verts(label);
+		Near(v[0].x + v[7].x, v[8].x + v[11].x);
+		label.SetAlignment(TextAlignment.Right);
+		Near(v[7].x, Verts(label)[11].x);
 		label.SetText("C\nAB");
 		v = Verts(label);
 		Near(v[3].x, v[11].x);
@@ -420,6 +427,13 @@ public class TextAndSpriteTests : GameTest
 		Assert.Same(wave, mesh_store.store["wave"]);
 		Assert.True(twin == null);
 		Assert.Same(wave, user.GetComponent<MeshFilter>().mesh);
+
+		// The holder loaded again takes its new places; the mesh's first keeper stays.
+		points = FirstScene.Make("points", null, 200, 0, 0, typeof(cost_point_mass));
+		FirstScene.Make("p1", points.transform, 10, 5, 0);
+		Frames(1);
+		Assert.Equal(new Vector3(210, 5, 0), cost_point_mass.coastCoords["p1"]);
+		Assert.True(first != null);
 		NoExceptions();
 	}
 

@@ -28,6 +28,14 @@ public class c_alien : MonoBehaviour
 		}
 	}
 	
+	void OnDestroy ()
+	{
+		if (ninge)
+		{
+			ningePos.Remove(transform);
+		}
+	}
+	
 	void Update () 
 	{	
 		if (timer1)

@@ -817,6 +817,7 @@ public class c_game : MonoBehaviour {
 		
 		if(load.coast_bar == 20 && c_alien_coast.timer == c_alienend.alienFinishCount){//если  маяк разрушен
 			gameOver();
+			return;
 		}
 		
 		createShip();//Проверка на создание кораблей

@@ -55,8 +55,8 @@ public static void fSave()
 		// FileMode.Create truncates any existing file, so a failed Serialize leaves a partial file
 		// that fOpen will then fail to parse.
 		Stream ms = new FileStream(Application.persistentDataPath + "/preferences.xml", FileMode.Create, FileAccess.Write);
-		formatter.Serialize(ms, sStore);
-		ms.Close();
+		try { formatter.Serialize(ms, sStore); }
+		finally { ms.Close(); }
 		
 	}
 	
@@ -75,9 +75,11 @@ public static void fSave()
 		// A null resolver stops the reader from fetching external DTDs or entities.
 		settings.XmlResolver = null;
 		XmlReader reader = XmlReader.Create(ms, settings);
-		sStore = (sMain)formatter.Deserialize(reader);
-		reader.Close();
-		ms.Close();
+		try { sStore = (sMain)formatter.Deserialize(reader); }
+		finally {
+			reader.Close();
+			ms.Close();
+		}
 	}
 
 

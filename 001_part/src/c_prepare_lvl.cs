@@ -149,6 +149,7 @@ public class c_prepare_lvl : MonoBehaviour {
 		if (c_store.sStore.gameTime > maxGameTime)
 		{
 			c_store.sStore.gameTime = maxGameTime;
+			c_game.gameTime = maxGameTime;
 		}
 
 	}

@@ -116,6 +116,7 @@ public class c_rocksub : MonoBehaviour {
 		{
 			CancelInvoke();
 			timeAngle = 250;
+			closeVamp = 1.0f;
 		}
 		
 		if(timeAngle>-1 && timeAngle<100)

@@ -103,8 +103,8 @@ public class c_ship : MonoBehaviour {
 			Destroy(gameObject);
 		}
 		
-		// The first ship alive takes the targetShip slot when it frees up.
-		if(targetShip==null)
+		// The first ship alive and still on screen takes the targetShip slot when it frees up.
+		if(targetShip==null && !ouT)
 		{
 			targetShip = gameObject;
 		}

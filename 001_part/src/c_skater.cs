@@ -113,7 +113,7 @@ public class c_skater : MonoBehaviour {
 		{
 			if((transform.localPosition.x>c_mouse_orbit.worldCoord.x-50 && left)||
 				(transform.localPosition.x>c_mouse_orbit.worldCoord.x-500 && left && second)||
-				(transform.localPosition.x<-c_mouse_orbit.worldCoord.x+500 && !left)||
+				(transform.localPosition.x<-c_mouse_orbit.worldCoord.x+50 && !left)||
 				(transform.localPosition.x<-c_mouse_orbit.worldCoord.x+500 && !left && second))
 			{	
 				shakrObj.active = true;

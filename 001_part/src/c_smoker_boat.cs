@@ -201,7 +201,7 @@ public class c_smoker_boat : MonoBehaviour {
         if (smoker != null)
         {
             // Clicking the raised smoker before the catch cancels fishing and packs up.
-            if (c_mouse_orbit.downObjName == "smoker_up" && !smoker_anim.reverce)
+            if (c_mouse_orbit.downObjName == "smoker_up" && smoker.name == "smoker_up" && !smoker_anim.reverce)
             {
                 smoker_anim.reverce = true;
                 smoker_anim.once = true;

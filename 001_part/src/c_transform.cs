@@ -35,14 +35,14 @@ public class c_transform : MonoBehaviour {
         
         if ( timer != 0 && c_mouse_orbit.downObjName != name ) {
             
-            transform.localScale = new Vector3( 1 + timer * scale, 1 + timer * scale, 1 + timer * scale );
-            
-            transform.eulerAngles = new Vector3( 0, 0, timer * rotation );
-            
             timer -= c_mouse_orbit.dTimer1;
             
             // Clamped so the final step lands exactly at rest.
             if ( timer < 0 ) timer = 0;
+            
+            transform.localScale = new Vector3( 1 + timer * scale, 1 + timer * scale, 1 + timer * scale );
+            
+            transform.eulerAngles = new Vector3( 0, 0, timer * rotation );
         }
 	}
 }

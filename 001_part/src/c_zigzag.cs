@@ -62,14 +62,14 @@ public class c_zigzag : MonoBehaviour {
 			if (vect.x < randLeftSide)
 			{
 				vect.x = randLeftSide + 20;
-				randRightSide = UnityEngine.Random.value * (100f - c_mouse_orbit.worldCoord.x / 2f);
+				randRightSide = UnityEngine.Random.value * 100f - c_mouse_orbit.worldCoord.x / 2f;
 				constantForce.force = new Vector3(UnityEngine.Random.value * 500 + 1100, -(UnityEngine.Random.value * 90 + 240), 0);
 				transform.localEulerAngles = new Vector3(0, 0, 50);
 			}
 			if (vect.x > randRightSide)
 			{
 				vect.x = randRightSide - 20;
-				randLeftSide = -UnityEngine.Random.value * (100f - c_mouse_orbit.worldCoord.x / 2f);
+				randLeftSide = -UnityEngine.Random.value * 100f + c_mouse_orbit.worldCoord.x / 2f;
 				constantForce.force = new Vector3(-(UnityEngine.Random.value * 500 + 1100), -(UnityEngine.Random.value * 90 + 240), 0);
 				transform.localEulerAngles = new Vector3(0, 0, -50);
 			}

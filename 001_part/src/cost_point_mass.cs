@@ -10,15 +10,14 @@ public class cost_point_mass : MonoBehaviour {
 
 		Transform[] parts = GetComponentsInChildren<Transform>();
 		
-		// Starts at 1 because index 0 is this object's own transform. Duplicate child names make
-		// Add throw.
+		// Starts at 1 because index 0 is this object's own transform. A name already stored, by an
+		// earlier load of the scene, takes the newer position.
 		for (int i = 1; i < parts.Length; i++)
 		{
-		coastCoords.Add (parts[i].name, parts[i].position);
+		coastCoords[parts[i].name] = parts[i].position;
 		}
 		
-		// Removes the holder once world positions are stored, so coastCoords holds data from one
-		// load only.
+		// Removes the holder once world positions are stored.
 		DestroyImmediate (gameObject);
 		
 		

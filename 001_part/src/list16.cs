@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Starts both sources once on Awake, with no check of the sound setting.
+/// Starts both sources once on Awake when sound is on.
 /// </summary>
 public class list16 : MonoBehaviour
 {
@@ -13,8 +13,11 @@ public class list16 : MonoBehaviour
         base.audio.mute = false;
         this.sound.ignoreListenerVolume = true;
         this.sound.mute = false;
-        base.audio.Play();
-        this.sound.Play();
+        if (c_store.sStore.sound)
+        {
+            base.audio.Play();
+            this.sound.Play();
+        }
     }
 
     private void Start()

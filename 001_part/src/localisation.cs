@@ -928,7 +928,6 @@ public class localisation : MonoBehaviour
 		oText.Add("tlvlasJAP","レベル");
 		oText.Add("tlvlasKOR","기준");
 		
-		// No German "tgo" or "tgo2" keys are added.
 		oText.Add("tgo","GAME");
 		oText.Add("tgo2","OVER");
 		oText.Add("tgoRU","ИГPA");
@@ -937,6 +936,8 @@ public class localisation : MonoBehaviour
 		oText.Add("tgo2FR","TERMINÉ");
 		oText.Add("tgoIT","FINE DEL");
 		oText.Add("tgo2IT","GIOCO");
+		oText.Add("tgoGER","SPIEL");
+		oText.Add("tgo2GER","VORBEI");
 		oText.Add("tgoSPA","JUEGO");
 		oText.Add("tgo2SPA","FINALIZADO");
 		
@@ -1006,12 +1007,11 @@ public class localisation : MonoBehaviour
 		oText.Add("ttapasKOR","계속하기 위하여 탭하세요" );
 		
 		
-		// The German score label is the same string as the Italian one.
 		oText.Add("tscoret","SCORE");
 		oText.Add("tscoretRU","CЧET");
 		oText.Add("tscoretFR","SCORE");
 		oText.Add("tscoretIT","PUNTEGGIO");
-		oText.Add("tscoretGER","PUNTEGGIO");
+		oText.Add("tscoretGER","PUNKTE");
 		oText.Add("tscoretSPA","PUNTUACIÓN");
 		
 		oText.Add("tscoretasCHI","分数");

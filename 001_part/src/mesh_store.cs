@@ -18,7 +18,7 @@ public class mesh_store : MonoBehaviour {
 			if(!store.ContainsKey(this.name)) {
 				store.Add(this.name, this.GetComponent<MeshFilter>().mesh);
 			}
-			else {
+			else if(store[this.name]!=this.GetComponent<MeshFilter>().mesh) {
 				// A second object with an already stored name removes itself, keeping the first
 				// mesh.
 				Destroy(this.gameObject);

@@ -108,11 +108,11 @@ public class LabelScript : GameEntityScript
                     lineWidth = vertices[lineStart - 1].x - vertices[lineEnd].x;
                     delta = 0f;
                     var lineAlignment = alignment;
-                    // Left adds rect.x to the line, while Center and Right use only rect.z.
+                    // Each line moves from its own start to its place in the block's bounds.
                     // UpdateAnchor afterwards shifts the whole block again.
-                    if (lineAlignment == TextAlignment.Left) delta = rect.x;
-                    else if (lineAlignment == TextAlignment.Center) delta = (rect.z - lineWidth) * 0.5f;
-                    else if (lineAlignment == TextAlignment.Right) delta = rect.z - lineWidth;
+                    if (lineAlignment == TextAlignment.Left) delta = rect.x - vertices[lineEnd].x;
+                    else if (lineAlignment == TextAlignment.Center) delta = rect.x + (rect.z - lineWidth) * 0.5f - vertices[lineEnd].x;
+                    else if (lineAlignment == TextAlignment.Right) delta = rect.x + rect.z - lineWidth - vertices[lineEnd].x;
                     for (int index = lineEnd; index < lineStart; index++) vertices[index].x = vertices[index].x + delta;
                     lineEnd = lineStart;
                     xMax = vertices[lineStart].x;
@@ -124,9 +124,9 @@ public class LabelScript : GameEntityScript
             {
                 lineWidth = vertices[lineStart - 1].x - vertices[lineEnd].x;
                 var lineAlignment = alignment;
-                if (lineAlignment == TextAlignment.Left) delta = rect.x;
-                else if (lineAlignment == TextAlignment.Center) delta = (rect.z - lineWidth) * 0.5f;
-                else if (lineAlignment == TextAlignment.Right) delta = rect.z - lineWidth;
+                if (lineAlignment == TextAlignment.Left) delta = rect.x - vertices[lineEnd].x;
+                else if (lineAlignment == TextAlignment.Center) delta = rect.x + (rect.z - lineWidth) * 0.5f - vertices[lineEnd].x;
+                else if (lineAlignment == TextAlignment.Right) delta = rect.x + rect.z - lineWidth - vertices[lineEnd].x;
                 for (int index = lineEnd; index < lineStart; index++) vertices[index].x = vertices[index].x + delta;
             }
             thisMeshFilter.mesh.vertices = vertices;

@@ -119,9 +119,8 @@ public class Localization : MonoBehaviour
                 UnityScript.Lang.UnityRuntimeServices.Update(enumerator, node);
                 key = xmlNode.Attributes.GetNamedItem("k").Value;
                 value = xmlNode.Attributes.GetNamedItem("v").Value;
-                // Hashtable.Add throws on a duplicate key, which stops the rest of the file from
-                // loading.
-                textTable.Add(key, value);
+                // A key listed twice keeps its last value.
+                textTable[key] = value;
             }
         }
     }
