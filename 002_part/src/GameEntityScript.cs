@@ -11,7 +11,7 @@ public class GameEntityScript : MonoBehaviour
     public virtual void Awake()
     {
         enable = true;
-        thisTransform = ((Component)this).gameObject.transform;
+        thisTransform = gameObject.transform;
     }
 
     public virtual void OnDestruction()
@@ -26,7 +26,7 @@ public class GameEntityScript : MonoBehaviour
     public virtual void Destroy()
     {
         OnDestruction();
-        UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this).gameObject);
+        UnityEngine.Object.Destroy(gameObject);
     }
 
     public virtual void Main()

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Builds the label's mesh: four vertices and two triangles for each glyph of the text.
@@ -25,7 +24,7 @@ public class GameLabelScript : LabelScript
             var triangles = new System.Collections.Generic.List<int>();
             float x = 0f;
             float y = 0f;
-            for (int index = 0; index < UnityScript.Lang.Extensions.get_length(text); index++)
+            for (int index = 0; index < text.Length; index++)
             {
                 var c = text[index];
                 if (c == '\n')

@@ -1,8 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
-using Boo.Lang;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shared static game state across scenes; it is not saved.
@@ -44,7 +41,7 @@ public class Global : MonoBehaviour
             documentsPath = Application.dataPath.Substring(0, Application.dataPath.Length - 5);
             // If there is no "/", LastIndexOf returns -1 and Substring throws.
             documentsPath = documentsPath.Substring(0, documentsPath.LastIndexOf("/"));
-            documentsPath = Boo.Lang.Runtime.RuntimeServices.op_Addition(documentsPath, "/Documents/");
+            documentsPath = documentsPath + "/Documents/";
             getLocation = true;
         }
         return documentsPath;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Text label drawn into a mesh built by UpdateText; alignment and anchor then move the existing
@@ -38,10 +37,10 @@ public class LabelScript : GameEntityScript
         tabSpacing = 1f;
         // The MeshFilter and MeshRenderer are added here, so the object must not already carry
         // them.
-        thisMeshFilter = (object)(MeshFilter)(object)((Component)this).gameObject.AddComponent(typeof(MeshFilter)) as MeshFilter;
-        thisMeshRenderer = (object)(MeshRenderer)(object)((Component)this).gameObject.AddComponent(typeof(MeshRenderer)) as MeshRenderer;
-        ((Renderer)thisMeshRenderer).castShadows = false;
-        ((Renderer)thisMeshRenderer).receiveShadows = false;
+        thisMeshFilter = gameObject.AddComponent(typeof(MeshFilter)) as MeshFilter;
+        thisMeshRenderer = gameObject.AddComponent(typeof(MeshRenderer)) as MeshRenderer;
+        thisMeshRenderer.castShadows = false;
+        thisMeshRenderer.receiveShadows = false;
         // Localization must have run its own Awake first, or this stays null and
         // SetLocalizationText does nothing.
         localization = Localization.GetInstance();
@@ -51,10 +50,10 @@ public class LabelScript : GameEntityScript
     {
         // Passing null or the current font is ignored, so the mesh is rebuilt only on an actual
         // change.
-        if (localizableFont != null && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object)localizableFont, (object)font))
+        if (localizableFont != null && localizableFont != font)
         {
             font = localizableFont;
-            ((Renderer)thisMeshRenderer).material = localizableFont.mat;
+            thisMeshRenderer.material = localizableFont.mat;
             UpdateText();
         }
     }
@@ -70,7 +69,7 @@ public class LabelScript : GameEntityScript
         float right = vertices[0].x;
         float top = vertices[0].y;
         float bottom = vertices[0].y;
-        for (int index = 1; index < UnityScript.Lang.Extensions.get_length(vertices); index++)
+        for (int index = 1; index < vertices.Length; index++)
         {
             if (vertices[index].x < left) left = vertices[index].x;
             if (vertices[index].x > right) right = vertices[index].x;
@@ -88,7 +87,7 @@ public class LabelScript : GameEntityScript
     public virtual void UpdateAlignment()
     {
         var vertices = thisMeshFilter.mesh.vertices;
-        if (UnityScript.Lang.Extensions.get_length(vertices) > 0)
+        if (vertices.Length > 0)
         {
             var rect = GetLeftBottomAndWidthHeight();
             var lineStart = 0;
@@ -96,7 +95,7 @@ public class LabelScript : GameEntityScript
             var xMax = vertices[lineStart].x;
             float lineWidth;
             float delta = 0f;
-            while (lineStart < UnityScript.Lang.Extensions.get_length(vertices))
+            while (lineStart < vertices.Length)
             {
                 // If lineStart + 3 is past the array, this throws, so the vertex count must be a
                 // multiple of four.
@@ -139,13 +138,13 @@ public class LabelScript : GameEntityScript
     public virtual void UpdateAnchor()
     {
         var vertices = thisMeshFilter.mesh.vertices;
-        if (UnityScript.Lang.Extensions.get_length(vertices) > 0)
+        if (vertices.Length > 0)
         {
             var rect = GetLeftBottomAndWidthHeight();
             // Moves the bounds so the anchor point lands on the origin. Anchor (0.5, 0.5) with
             // rect (2, 1, 10, 4) gives a shift of (-7, -3).
             var anchorShift = new Vector2(-rect.x - rect.z * anchor.x, -rect.y - rect.w * anchor.y);
-            for (int index = 0; index < UnityScript.Lang.Extensions.get_length(vertices); index++)
+            for (int index = 0; index < vertices.Length; index++)
             {
                 var vertex = vertices[index];
                 vertices[index] = vertex + (Vector3)anchorShift;
@@ -179,7 +178,7 @@ public class LabelScript : GameEntityScript
     /// </summary>
     public virtual void SetLocalizationText(string value)
     {
-        if ((bool)(UnityEngine.Object)localization)
+        if (localization)
             SetText(localization.GetText(value));
     }
 

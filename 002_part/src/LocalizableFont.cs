@@ -1,8 +1,6 @@
 using System;
-using Boo.Lang.Runtime;
 using System.Xml;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Bitmap font read from an XML table, together with its texture, into a material using the
@@ -21,7 +19,7 @@ public class LocalizableFont
     {
         var shader = Shader.Find("SimpleAlpha");
         // Without the shader, mat stays null and nothing loads, so every lookup returns null.
-        if ((bool)(UnityEngine.Object)shader)
+        if (shader)
         {
             mat = new Material(shader);
             LoadFontFromXML(fileName, resourcePath);
@@ -35,10 +33,10 @@ public class LocalizableFont
         if (loaded)
         {
             // Entries are cleared only when loaded, because chars is null otherwise.
-            for (int index = 0; index < UnityScript.Lang.Extensions.get_length(chars); index++)
+            for (int index = 0; index < chars.Length; index++)
                 chars[index] = null;
             if (replacementCharacters != null)
-                for (int index = 0; index < UnityScript.Lang.Extensions.get_length(replacementCharacters); index++)
+                for (int index = 0; index < replacementCharacters.Length; index++)
                     replacementCharacters[index] = null;
         }
         replacementCharacters = null;
@@ -54,11 +52,9 @@ public class LocalizableFont
         FontCharacter result = null;
         if (loaded)
         {
-            int i = 0;
-            FontCharacter[] characters = chars;
-            for (int count = ((Array)characters).Length; i < count; i++) if (characters[i].unichar == uniChar)
+            for (int i = 0; i < chars.Length; i++) if (chars[i].unichar == uniChar)
                 {
-                    result = characters[i];
+                    result = chars[i];
                     break;
                 }
         }
@@ -75,14 +71,11 @@ public class LocalizableFont
         if (result == null && loaded && replacementCharacters != null)
         {
             char replaceChar;
-            int i = 0;
-            ReplacementCharacterSet[] sets = replacementCharacters;
-            for (int count = ((Array)sets).Length; i < count; i++)
+            for (int i = 0; i < replacementCharacters.Length; i++)
             {
-                replaceChar = uniChar;
                 // A set with no mapping gives back the same character, and the check below then
                 // skips it.
-                replaceChar = sets[i].GetReplaceableChar(uniChar);
+                replaceChar = replacementCharacters[i].GetReplaceableChar(uniChar);
                 if (replaceChar != uniChar)
                 {
                     result = GetFontCharacter(replaceChar);
@@ -103,8 +96,8 @@ public class LocalizableFont
             // Reloading drops the old tables first, so a failed load leaves the font unloaded
             // rather than showing the previous one.
             if (loaded) ClearInfo();
-            var textAsset = (object)UnityEngine.Resources.Load(resourcePath + fileName) as TextAsset;
-            if ((bool)(UnityEngine.Object)textAsset)
+            var textAsset = UnityEngine.Resources.Load(resourcePath + fileName) as TextAsset;
+            if (textAsset)
             {
                 var xml = new XmlDocument();
                 // No resolver, so external entities and DTDs in the table are not fetched.
@@ -115,15 +108,13 @@ public class LocalizableFont
                 // The "char" attribute lists the glyphs in the same order as the sym records; its
                 // length must equal the record count.
                 var chars = node.Attributes.GetNamedItem("char").Value;
-                var image = (object)UnityEngine.Resources.Load(resourcePath + fontImage) as Texture2D;
-                if ((bool)(UnityEngine.Object)image)
+                var image = UnityEngine.Resources.Load(resourcePath + fontImage) as Texture2D;
+                if (image)
                 {
-                    mat.mainTexture = (UnityEngine.Texture)image;
-                    var imageSize = new Vector2(((UnityEngine.Texture)image).width, ((UnityEngine.Texture)image).height);
+                    mat.mainTexture = image;
+                    var imageSize = new Vector2(image.width, image.height);
                     var replCharNodes = xml.SelectNodes("ftable/rchar");
                     int index;
-                    object i;
-                    XmlNode xmlNode;
                     string replLang;
                     string replFrom;
                     string replTo;
@@ -132,16 +123,11 @@ public class LocalizableFont
                         // Sets are created before filling. A set whose lengths do not match keeps
                         // charCount 0 and never replaces anything.
                         replacementCharacters = new ReplacementCharacterSet[replCharNodes.Count];
-                        index = 0;
-                        for (; index < replCharNodes.Count; index++)
+                        for (index = 0; index < replCharNodes.Count; index++)
                             replacementCharacters[index] = new ReplacementCharacterSet();
                         index = 0;
-                        var enumerator = UnityRuntimeServices.GetEnumerator(replCharNodes);
-                        while (enumerator.MoveNext())
+                        foreach (XmlNode xmlNode in replCharNodes)
                         {
-                            i = enumerator.Current;
-                            xmlNode = i as XmlNode;
-                            UnityScript.Lang.UnityRuntimeServices.Update(enumerator, i);
                             replLang = xmlNode.Attributes.GetNamedItem("lang").Value;
                             replFrom = xmlNode.Attributes.GetNamedItem("from").Value;
                             replTo = xmlNode.Attributes.GetNamedItem("to").Value;
@@ -154,39 +140,32 @@ public class LocalizableFont
                     var charNodes = xml.SelectNodes("ftable/sym");
                     // On a count mismatch, chars stays null and loaded stays false, while the
                     // texture and replacement sets are kept.
-                    if (UnityScript.Lang.Extensions.get_length(chars) != charNodes.Count) Debug.Log("Error: number of characters do not match the number of records about them");
+                    if (chars.Length != charNodes.Count) Debug.Log("Error: number of characters do not match the number of records about them");
                     else
                     {
                         this.chars = new FontCharacter[charNodes.Count];
-                        index = 0;
-                        for (; index < UnityScript.Lang.Extensions.get_length(this.chars); index++)
+                        for (index = 0; index < this.chars.Length; index++)
                             this.chars[index] = new FontCharacter();
                         int charIndex = 0;
-                        object charNode;
                         float left;
                         float right;
                         float bottom;
                         float top;
-
-                        var charEnumerator = UnityRuntimeServices.GetEnumerator(charNodes);
-                        while (charEnumerator.MoveNext())
+                        foreach (XmlNode xmlNode in charNodes)
                         {
-                            charNode = charEnumerator.Current;
                             this.chars[charIndex].unichar = chars[charIndex];
-                            xmlNode = charNode as XmlNode;
-                            UnityScript.Lang.UnityRuntimeServices.Update(charEnumerator, charNode);
                             if (charIndex == 0)
-                                size = (int)UnityBuiltins.parseFloat(xmlNode.Attributes.GetNamedItem("dy").Value);
-                            left = UnityBuiltins.parseFloat(xmlNode.Attributes.GetNamedItem("px").Value) / imageSize.x;
-                            right = left + UnityBuiltins.parseFloat(xmlNode.Attributes.GetNamedItem("dx").Value) / imageSize.x;
+                                size = (int)float.Parse(xmlNode.Attributes.GetNamedItem("dy").Value);
+                            left = float.Parse(xmlNode.Attributes.GetNamedItem("px").Value) / imageSize.x;
+                            right = left + float.Parse(xmlNode.Attributes.GetNamedItem("dx").Value) / imageSize.x;
                             // The XML y counts from the top of the image, while UV y counts from
                             // the bottom, so it is flipped. On a 256-high image, py 0 and dy 32
                             // give top 1 and bottom 0.875.
-                            top = (imageSize.y - UnityBuiltins.parseFloat(xmlNode.Attributes.GetNamedItem("py").Value)) / imageSize.y;
-                            bottom = top - UnityBuiltins.parseFloat(xmlNode.Attributes.GetNamedItem("dy").Value) / imageSize.y;
+                            top = (imageSize.y - float.Parse(xmlNode.Attributes.GetNamedItem("py").Value)) / imageSize.y;
+                            bottom = top - float.Parse(xmlNode.Attributes.GetNamedItem("dy").Value) / imageSize.y;
                             this.chars[charIndex].lbrt = new Vector4(left, bottom, right, top);
                             // Aspect ratio of the glyph; a dy of 0 makes this infinite or NaN.
-                            this.chars[charIndex].ratio = UnityBuiltins.parseFloat(xmlNode.Attributes.GetNamedItem("dx").Value) / UnityBuiltins.parseFloat(xmlNode.Attributes.GetNamedItem("dy").Value);
+                            this.chars[charIndex].ratio = float.Parse(xmlNode.Attributes.GetNamedItem("dx").Value) / float.Parse(xmlNode.Attributes.GetNamedItem("dy").Value);
                             charIndex++;
                         }
                         loaded = true;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using System.Xml;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Singleton that holds the string table of the current language and survives scene loads.
@@ -26,7 +24,7 @@ public class Localization : MonoBehaviour
     {
         // A second copy destroys its whole GameObject, so GetInstance keeps pointing at the first.
         if (instance != null && instance != this)
-            UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this).gameObject);
+            UnityEngine.Object.Destroy(gameObject);
         else
         {
             instance = this;
@@ -34,7 +32,7 @@ public class Localization : MonoBehaviour
             localizationDir = "en/";
             SetCurrentLanguage();
             LoadLocalization();
-            UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)this).gameObject);
+            UnityEngine.Object.DontDestroyOnLoad(gameObject);
         }
     }
 
@@ -69,8 +67,7 @@ public class Localization : MonoBehaviour
     /// </summary>
     public virtual LocalizationLang GetCurrentLanguage()
     {
-        LocalizationLang result;
-        return result = LocalizationLang.EN;
+        return LocalizationLang.EN;
     }
 
     public virtual LocalizationLang GetLocalizationLang(string langString)
@@ -95,10 +92,10 @@ public class Localization : MonoBehaviour
     {
         // A language missing from GetFileName yields null, so the path becomes "Languages/" and
         // the load fails with a logged message.
-        var fileName = Boo.Lang.Runtime.RuntimeServices.op_Addition("Languages/", GetFileName());
-        var textAsset = (object)(TextAsset)(object)UnityEngine.Resources.Load(fileName, typeof(TextAsset)) as TextAsset;
-        if (textAsset == (UnityEngine.Object)null)
-            Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition(fileName, " file not found."));
+        var fileName = "Languages/" + GetFileName();
+        var textAsset = UnityEngine.Resources.Load(fileName, typeof(TextAsset)) as TextAsset;
+        if (textAsset == null)
+            Debug.Log(fileName + " file not found.");
         else
         {
             textTable.Clear();
@@ -106,17 +103,11 @@ public class Localization : MonoBehaviour
             xml.XmlResolver = null;
             xml.LoadXml(textAsset.text);
             var nodes = xml.SelectNodes("strings/s");
-            object node;
-            XmlNode xmlNode;
             string key;
             string value;
 
-            var enumerator = UnityRuntimeServices.GetEnumerator(nodes);
-            while (enumerator.MoveNext())
+            foreach (XmlNode xmlNode in nodes)
             {
-                node = enumerator.Current;
-                xmlNode = node as XmlNode;
-                UnityScript.Lang.UnityRuntimeServices.Update(enumerator, node);
                 key = xmlNode.Attributes.GetNamedItem("k").Value;
                 value = xmlNode.Attributes.GetNamedItem("v").Value;
                 // A key listed twice keeps its last value.

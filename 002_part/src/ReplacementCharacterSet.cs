@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class ReplacementCharacterSet
@@ -16,11 +15,11 @@ public class ReplacementCharacterSet
     /// </summary>
     public virtual void SetReplacementInfo(LocalizationLang replaceLang, string fromChar, string toChar)
     {
-        if (UnityScript.Lang.Extensions.get_length(fromChar) != UnityScript.Lang.Extensions.get_length(toChar)) Debug.Log("Error: number of replacement characters is different");
+        if (fromChar.Length != toChar.Length) Debug.Log("Error: number of replacement characters is different");
         else
         {
             lang = replaceLang;
-            charCount = UnityScript.Lang.Extensions.get_length(fromChar);
+            charCount = fromChar.Length;
             from = new char[charCount];
             to = new char[charCount];
             for (int index = 0; index < charCount; index++)
@@ -40,7 +39,7 @@ public class ReplacementCharacterSet
         for (int index = 0; index < charCount; index++)
             if (from[index].CompareTo(fromChar) == 0)
             {
-                result = (char)(short)to[index];
+                result = to[index];
                 break;
             }
         return result;
