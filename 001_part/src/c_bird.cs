@@ -36,7 +36,7 @@ public class c_bird : MonoBehaviour
                 }
                 // Each feather gets a random x jitter of ±10, and the three stack upward at y
                 // offsets 25, 30 and 35.
-                feather.transform.localPosition = this.transform.localPosition + new Vector3(UnityEngine.Random.value * 20f - 10f, (float)(5 * n + 25), 0f);
+                feather.transform.localPosition = this.transform.localPosition + new Vector3(UnityEngine.Random.value * 20f - 10f, 5 * n + 25, 0f);
             }
             UnityEngine.Object.DestroyImmediate(base.gameObject);
         }

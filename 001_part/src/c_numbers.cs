@@ -16,9 +16,6 @@ public class c_numbers : MonoBehaviour {
 	public float indent=26.0f;
 	
 	
-	public c_numbers()
-	{
-	}
 	// Use this for initialization
 	void Start () {
 		if (label != null)

@@ -11,9 +11,6 @@ public class c_prepare_lvl : MonoBehaviour {
 	public static string alienColor;
 	public static Material serferAlien;
 
-	public c_prepare_lvl() {
-	}
-
 	private void Start() {
 	}
 

@@ -8,9 +8,6 @@ public class c_smokerAlien : MonoBehaviour {
 
 	private Vector3 oldPos;
 
-	public c_smokerAlien() {
-	}
-
 	private void Start() {
 		oldPos = myTrans.localPosition;
 	}

@@ -11,9 +11,6 @@ public class c_torpeda : MonoBehaviour {
 
 	private float timer;
 
-	public c_torpeda() {
-	}
-
 	private void OnTriggerEnter(Collider other) {
 		if (other.name == "coast_col") {
 			GameObject fab = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/" + "explosion"), this.transform.localPosition, Quaternion.identity) as GameObject;

@@ -3,10 +3,6 @@ using UnityEngine;
 public class c_unempty : MonoBehaviour {
 	
 	static public GameObject anchor;
-	public c_unempty ()
-	{
-	}
-	
 	static public int maxBaken = 9;
 	static public GameObject [] baken = new GameObject[9];
 	

@@ -12,9 +12,6 @@ public class c_zigzag : MonoBehaviour {
 
 	private float randRightSide = 300f;
 
-	public c_zigzag() {
-	}
-
 	private void Start() {
 		if (zigzagCollider != null) {
 			zigzagCollider.name = name;

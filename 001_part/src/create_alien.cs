@@ -9,9 +9,6 @@ public class create_alien : MonoBehaviour {
 
 	private float timer;
 
-	public create_alien() {
-	}
-
 	private void Start() {
 	}
 
@@ -19,8 +16,7 @@ public class create_alien : MonoBehaviour {
 		timer += c_mouse_orbit.dTimer1;
 		if (timer > 1f) {
 			int i = UnityEngine.Random.Range(1, 4);
-			// Prefab name ends in the char 'm', joined as text.
-			GameObject fab = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/" + "alien" + i + 'm'), transform.localPosition - Vector3.up * 50, Quaternion.identity) as GameObject;
+			GameObject fab = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/alien" + i + "m"), transform.localPosition - Vector3.up * 50, Quaternion.identity) as GameObject;
 			fab.transform.parent = this.transform;
 			fab.name = "alien";
 			fab.rigidbody.AddForce(UnityEngine.Random.value * -200f, 0, 0, ForceMode.Impulse);

@@ -17,9 +17,6 @@ public class hobot_slayer : MonoBehaviour {
 
 	private int shipType = -1;
 
-	public hobot_slayer() {
-	}
-
 	private void Start() {
 		ship = c_ship.targetShip;
 		// Needs c_ship.targetShip set when spawned.

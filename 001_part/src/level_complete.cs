@@ -12,9 +12,6 @@ public class level_complete : MonoBehaviour {
 
 	private bool quit = false;
 
-	public level_complete() {
-	}
-
 	private void Start() {
 	}
 

@@ -1,10 +1,9 @@
 using UnityEngine;
-using System;
 
 public class load : MonoBehaviour {
 	private UnityEngine.Object[] prefabs;
 	public static bool tutorial =false;
-	public static bool oneShoot = Convert.ToBoolean(0);
+	public static bool oneShoot = false;
 	public static int coast_bar = 0;
 	public static int cheatMode = 0;
 	public static bool devMenu = false;
