@@ -164,9 +164,9 @@ public class c_game : MonoBehaviour {
 		if(c_store.sStore.lvl == 1){
 			// Level 1 opens with one boat and with baken creation blocked.
 			create_baken.bakenBlock = true;
-			GameObject obj = Instantiate(mobmas[0]) as GameObject;
-			obj.transform.parent = transform;
-			obj.transform.localPosition = new Vector3(500, 210, -2f - (-c_mouse_orbit.worldCoord.y - 520)/30);
+			GameObject boat = Instantiate(mobmas[constants.katerRight]) as GameObject;
+			boat.transform.parent = transform;
+			boat.transform.localPosition = new Vector3(500, 210, -2f - (-c_mouse_orbit.worldCoord.y - 520)/30);
 		}
 	
 	}
@@ -375,8 +375,8 @@ public class c_game : MonoBehaviour {
 		//позиция определена заранее
 		
 		if(!tutorialMas[13]){//добавление подсказки на корабль с киллером-пилотом
-			GameObject ship = Instantiate(list13Pref) as GameObject;
-			ship.transform.parent = obj.transform;
+			GameObject list = Instantiate(list13Pref) as GameObject;
+			list.transform.parent = obj.transform;
 			tutorialMas[13] = true;
 		}
 	}

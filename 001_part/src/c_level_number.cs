@@ -10,7 +10,7 @@ public class c_level_number : MonoBehaviour
     public int numberNumber;
     public new_label[] number = new new_label[2]; 
     
-    float color;
+    float alpha;
     Renderer leveltext;
 
 	void Start () 
@@ -61,11 +61,11 @@ public class c_level_number : MonoBehaviour
         {
             Renderer[] rend = GetComponentsInChildren<Renderer>();
             // Alpha goes 1 to 0 between 3 and 4 seconds.
-            color = 1 - (timer - 3);
+            alpha = 1 - (timer - 3);
             for (int i = 0; i < rend.Length; i++)
             {
                 Vector4 colorr = rend[i].material.color;
-                colorr.w = color;
+                colorr.w = alpha;
                 rend[i].material.color = colorr;
             }
         }
