@@ -11,7 +11,7 @@ public class c_alien_medicine : MonoBehaviour
 	
 	void Start ()
 	{
-		c_alien_kill_counts.aliensWere[3]++;
+		c_alien_kill_counts.aliensWere[constants.medic]++;
 	}
 	
 	void OnDestroy ()
@@ -42,7 +42,7 @@ public class c_alien_medicine : MonoBehaviour
 			temp.transform.parent = c_game.obj.transform;
 			temp = Instantiate(Resources.Load("Prefabs/score_plus_label"), transform.localPosition, Quaternion.identity) as GameObject;
 			temp.GetComponent<c_number_label>().score = 300;
-			c_alien_kill_counts.aliensWereKilled[3]++;
+			c_alien_kill_counts.aliensWereKilled[constants.medic]++;
 			Destroy (gameObject);
 		}
 		

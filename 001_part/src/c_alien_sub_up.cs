@@ -11,7 +11,7 @@ public class c_alien_sub_up : MonoBehaviour
 	
 	void Start () 
 	{
-		c_alien_kill_counts.aliensWere[7]++;
+		c_alien_kill_counts.aliensWere[constants.submarine]++;
 
 		transform.parent = c_game.obj.transform;
 		renderer.material.mainTextureOffset = new Vector2(0, 0.75f);

@@ -202,18 +202,18 @@ public class c_game : MonoBehaviour {
 		for (int i = 0; i < 4; i++)//3
 			shipmas[i] = Resources.Load("Prefabs/ship"+(i+1)) as GameObject;
 		
-		mobmas[3] = Resources.Load("Prefabs/dolphinAlpha") as GameObject;
-		mobmas[10] = Resources.Load("Prefabs/alien_hobot_kurus") as GameObject;
-		mobmas[8] = Resources.Load("Prefabs/alien_plate") as GameObject;
-		mobmas[6] = Resources.Load("Prefabs/smoker/smoker_boat") as GameObject;
-		mobmas[7] = Resources.Load("Prefabs/alien_submarine/alien_sub_create") as GameObject;
-		mobmas[4] = Resources.Load("Prefabs/serfer") as GameObject;
-		mobmas[12] = Resources.Load("Prefabs/helicopter") as GameObject;
-		mobmas[5] = Resources.Load("Prefabs/boatLeftRight") as GameObject;
-		mobmas[0] = Resources.Load("Prefabs/boatRightLeft") as GameObject;
-		mobmas[1] = Resources.Load("Prefabs/birdsmall") as GameObject;
-		mobmas[2] = Resources.Load("Prefabs/birdbig") as GameObject;
-		mobmas[9] = Resources.Load("Prefabs/alien_mine") as GameObject;
+		mobmas[constants.dolphin] = Resources.Load("Prefabs/dolphinAlpha") as GameObject;
+		mobmas[constants.hobotokira] = Resources.Load("Prefabs/alien_hobot_kurus") as GameObject;
+		mobmas[constants.pirates] = Resources.Load("Prefabs/alien_plate") as GameObject;
+		mobmas[constants.smoker] = Resources.Load("Prefabs/smoker/smoker_boat") as GameObject;
+		mobmas[constants.submarine] = Resources.Load("Prefabs/alien_submarine/alien_sub_create") as GameObject;
+		mobmas[constants.serfer] = Resources.Load("Prefabs/serfer") as GameObject;
+		mobmas[constants.heli] = Resources.Load("Prefabs/helicopter") as GameObject;
+		mobmas[constants.kater] = Resources.Load("Prefabs/boatLeftRight") as GameObject;
+		mobmas[constants.katerRight] = Resources.Load("Prefabs/boatRightLeft") as GameObject;
+		mobmas[constants.birdSmall] = Resources.Load("Prefabs/birdsmall") as GameObject;
+		mobmas[constants.birdBig] = Resources.Load("Prefabs/birdbig") as GameObject;
+		mobmas[constants.bomba] = Resources.Load("Prefabs/alien_mine") as GameObject;
 	}
 
 	private void dolphin(){ // создаётся дельфин
@@ -225,7 +225,7 @@ public class c_game : MonoBehaviour {
 		//-------------------------------------
 		
 		//добавления и определения позиций--------------
-		GameObject anim = Instantiate (mobmas[3]) as GameObject;
+		GameObject anim = Instantiate (mobmas[constants.dolphin]) as GameObject;
 		anim.transform.parent = transform;
 		
 		if(checkShipCollide(ryandon1-310))
@@ -252,7 +252,7 @@ public class c_game : MonoBehaviour {
 		float whatPosition= Random.value*480;
 		
 		//добавление объекта и определения позиции-----------
-		GameObject ship = Instantiate(mobmas[6]) as GameObject;
+		GameObject ship = Instantiate(mobmas[constants.smoker]) as GameObject;
 		ship.transform.parent = transform;
 		
 		if(checkShipCollide(whatPosition-310))
@@ -282,7 +282,7 @@ public class c_game : MonoBehaviour {
 		//-------------------------------------
 		
 		//добавление объекта и определения позиций--------------
-		GameObject ship = Instantiate(mobmas[7]) as GameObject;
+		GameObject ship = Instantiate(mobmas[constants.submarine]) as GameObject;
 		ship.transform.parent = obj.transform;
 		
 		if(i==0){
@@ -313,7 +313,7 @@ public class c_game : MonoBehaviour {
 		animalsAndRestCount++;
 		
 		//добавление объекта и определения позиций---------------
-		GameObject ship = Instantiate (mobmas[4]) as GameObject;
+		GameObject ship = Instantiate (mobmas[constants.serfer]) as GameObject;
 		ship.renderer.sharedMaterial = Resources.Load("Materials/serfer"+whatMaterial) as Material;
 		ship.transform.parent = transform;
 		
@@ -342,7 +342,7 @@ public class c_game : MonoBehaviour {
 		
 		int ryandon = Random.Range (0, 2);//определение позиции
 		
-		GameObject ship = Instantiate(mobmas[12]) as GameObject;//добавление объекта и определения позиций
+		GameObject ship = Instantiate(mobmas[constants.heli]) as GameObject;//добавление объекта и определения позиций
 		ship.transform.parent = transform;
 		if (ryandon == 0) {
 			ship.transform.localPosition = new Vector3(c_mouse_orbit.worldCoord.x-90, Random.value*380-190, -29);
@@ -371,7 +371,7 @@ public class c_game : MonoBehaviour {
 		animalsAndRestCount++;
 		negative_group = true;
 		
-		Instantiate(mobmas[10]);
+		Instantiate(mobmas[constants.hobotokira]);
 		//позиция определена заранее
 		
 		if(!tutorialMas[13]){//добавление подсказки на корабль с киллером-пилотом
@@ -388,7 +388,7 @@ public class c_game : MonoBehaviour {
 		//--------------------------------------------------
 		
 		
-		GameObject plates = Instantiate(mobmas[8]) as GameObject;//добовление объекта и определения её позиции
+		GameObject plates = Instantiate(mobmas[constants.pirates]) as GameObject;//добовление объекта и определения её позиции
 		plates.transform.parent = obj.transform;
 		if(ryandon == 0){
 			plates.transform.localPosition = new Vector3(c_mouse_orbit.worldCoord.x-64, Random.value*300-150, -30);
@@ -413,9 +413,9 @@ public class c_game : MonoBehaviour {
 		
 		GameObject ship;//добавление объекта
 		if(ryandon == 0)
-			ship = Instantiate (mobmas[5]) as GameObject;
+			ship = Instantiate (mobmas[constants.kater]) as GameObject;
 		else
-			ship = Instantiate (mobmas[0]) as GameObject;
+			ship = Instantiate (mobmas[constants.katerRight]) as GameObject;
 		//-----------------------
 		
 		//вероятность скейтёрабонка
@@ -447,7 +447,7 @@ public class c_game : MonoBehaviour {
 	private void birdCreateSmall(){ //создание видоизменённого мелкого воробья
 		animalsAndRestCount++;
 		
-		GameObject bird = Instantiate (mobmas[1]) as GameObject;//добавление объекта и определение позиции
+		GameObject bird = Instantiate (mobmas[constants.birdSmall]) as GameObject;//добавление объекта и определение позиции
 		bird.transform.parent = transform;
 		
 		int ryandon = Random.Range(0, 2);
@@ -468,7 +468,7 @@ public class c_game : MonoBehaviour {
 	private void birdCreateBig(){//создание большего воробья
 		animalsAndRestCount++;
 		
-		GameObject bird = Instantiate (mobmas[2]) as GameObject;//добавление объекта и определение позиции
+		GameObject bird = Instantiate (mobmas[constants.birdBig]) as GameObject;//добавление объекта и определение позиции
 		bird.transform.parent = transform;
 		
 		int ryandon = Random.Range(0, 2);
@@ -488,7 +488,7 @@ public class c_game : MonoBehaviour {
 		animalsAndRestCount++;
 		
 		//добавление объекта и определение позиции
-		GameObject mine = Instantiate(mobmas[9]) as GameObject;
+		GameObject mine = Instantiate(mobmas[constants.bomba]) as GameObject;
 		// Mines are named by time, not by instance ID.
 		mine.name = "mine_t" + Time.time;
 		
@@ -561,25 +561,25 @@ public class c_game : MonoBehaviour {
 						mobCollection.Add(i);
 			}
 			
-			if(someRyandon == 1)
+			if(someRyandon == constants.birdSmall)
 				birdCreateSmall();
-			else if(someRyandon == 2)
+			else if(someRyandon == constants.birdBig)
 				birdCreateBig();
-			else if(someRyandon == 3)
+			else if(someRyandon == constants.dolphin)
 				dolphin();
-			else if(someRyandon == 4)
+			else if(someRyandon == constants.serfer)
 				createSerfer();
-			else if(someRyandon == 5)
+			else if(someRyandon == constants.kater)
 				katerEnable = true;
-			else if(someRyandon == 8)
+			else if(someRyandon == constants.pirates)
 				pirateEnable = true;
-			else if(someRyandon == 10)
+			else if(someRyandon == constants.hobotokira)
 				hobot_illuminatorEnable = true;
-			else if(someRyandon == 9)
+			else if(someRyandon == constants.bomba)
 				mineEnable = true;
-			else if(someRyandon == 7)
+			else if(someRyandon == constants.submarine)
 				alienSubmarineEnable = true;
-			else if(someRyandon == 6)
+			else if(someRyandon == constants.smoker)
 				smokerEnable = true;
 			
 		}
@@ -606,13 +606,13 @@ public class c_game : MonoBehaviour {
 			// Unlocks are checked only on 30-second marks. Each flag only ever goes from false to
 			// true, so later marks re-set earlier flags harmlessly.
 			if(a % 30 == 0){
-				if(a >= 120) openAnimals[8] = true; // тарелочка 2 минуты
-				if(a >= 180) openAnimals[4] = true; //сёрфер 3 минуты
-				if(a >= 240) openAnimals[5] = true; // судно 4 минуты
-				if(a >= 300) openAnimals[7] = true; // подлодка 5 минут
-				if(a >= 360) openAnimals[6] = true; // судно на маршруте 6 минут
-				if(a >= 420) openAnimals[9] = true; // мина 7 минут
-				if(a >= 480) openAnimals[10] = true; //корабль с киллером 8минут
+				if(a >= 120) openAnimals[constants.pirates] = true; // тарелочка 2 минуты
+				if(a >= 180) openAnimals[constants.serfer] = true; //сёрфер 3 минуты
+				if(a >= 240) openAnimals[constants.kater] = true; // судно 4 минуты
+				if(a >= 300) openAnimals[constants.submarine] = true; // подлодка 5 минут
+				if(a >= 360) openAnimals[constants.smoker] = true; // судно на маршруте 6 минут
+				if(a >= 420) openAnimals[constants.bomba] = true; // мина 7 минут
+				if(a >= 480) openAnimals[constants.hobotokira] = true; //корабль с киллером 8минут
 			}
 			
 			// This runs once per 2-second tick, so the starting value of 40 means a baken attack
@@ -624,7 +624,7 @@ public class c_game : MonoBehaviour {
 				
 				// Every fourth destroyer slot, once the submarine is unlocked, is spent on an
 				// alien submarine instead of a baken attack, and the count starts over.
-				if(bakenDestroyersCount > 3 && openAnimals[7]){
+				if(bakenDestroyersCount > 3 && openAnimals[constants.submarine]){
 					bakenDestroyersCount = 0;
 					alienSubmarineEnable = true;
 				}else{

@@ -17,7 +17,7 @@ public class c_plate_move : MonoBehaviour
 	
 	void Start ()
 	{
-		c_alien_kill_counts.aliensWere[8]++;
+		c_alien_kill_counts.aliensWere[constants.pirates]++;
 		laserBeam = this.gameObject.GetComponent<LineRenderer>();
 	}
 	void Update () 
@@ -27,7 +27,7 @@ public class c_plate_move : MonoBehaviour
 		{
 			var obj = Instantiate(Resources.Load("Prefabs/plate_down"), transform.localPosition, Quaternion.identity) as GameObject;
 			obj.transform.parent = c_game.obj.transform;
-			c_alien_kill_counts.aliensWereKilled[8]++;
+			c_alien_kill_counts.aliensWereKilled[constants.pirates]++;
 			obj = Instantiate(Resources.Load ("Prefabs/score_plus_label"), transform.localPosition, Quaternion.identity) as GameObject;
 			obj.GetComponent<c_number_label>().score = 300;
 			Destroy (gameObject);

@@ -56,9 +56,9 @@ public class c_prepare_lvl : MonoBehaviour {
 		c_game.negative_group = false;
 		create_alien_game.zigzagCounter = 0;
 		create_alien_game.torpedaCounter = 0;
-		c_game.openAnimals[1] = true;
-		c_game.openAnimals[2] = true;
-		c_game.openAnimals[3] = true;
+		c_game.openAnimals[constants.birdSmall] = true;
+		c_game.openAnimals[constants.birdBig] = true;
+		c_game.openAnimals[constants.dolphin] = true;
 		create_alien_game.alienCount = 0;
 		c_game.gameTime = c_store.sStore.gameTime;
 		c_score.score = c_store.sStore.score;

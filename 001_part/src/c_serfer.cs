@@ -18,7 +18,7 @@ public class c_serfer : MonoBehaviour
 	{
 		if(other.name == "alien" && !limit)
 		{
-			c_alien_kill_counts.aliensWere[4]++;
+			c_alien_kill_counts.aliensWere[constants.serfer]++;
 			Destroy(other.gameObject);
 			
 			alien = Instantiate(Resources.Load("Prefabs/alien_serfer")) as GameObject;
@@ -67,7 +67,7 @@ public class c_serfer : MonoBehaviour
 			}
 			else
 			{
-				c_alien_kill_counts.aliensWereKilled[4]++;
+				c_alien_kill_counts.aliensWereKilled[constants.serfer]++;
 				
 				DestroyImmediate(alien);
 				

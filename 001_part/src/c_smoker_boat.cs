@@ -38,7 +38,7 @@ public class c_smoker_boat : MonoBehaviour {
     {
         if (other.name == "alien")
         {
-            c_alien_kill_counts.aliensWere[6]++;
+            c_alien_kill_counts.aliensWere[constants.smoker]++;
             Destroy(other.gameObject);
             // Collider is turned off first so a second alien in the same frame cannot trigger
             // another catch.
@@ -177,7 +177,7 @@ public class c_smoker_boat : MonoBehaviour {
             // 50.
             if (c_mouse_orbit.downObjName == alien.name || !create_alien_game.obj.active)
             {
-                c_alien_kill_counts.aliensWereKilled[6]++;
+                c_alien_kill_counts.aliensWereKilled[constants.smoker]++;
                 GameObject gobl;
                 gobl = (GameObject)Instantiate(Resources.Load("Prefabs/score_plus_label"), alien.transform.position, Quaternion.identity);
                 gobl.GetComponent<c_number_label>().score = 50;

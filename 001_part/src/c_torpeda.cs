@@ -45,7 +45,7 @@ public class c_torpeda : MonoBehaviour {
 			// below.
 			torpedaCollider.name = name;
 		}
-		c_alien_kill_counts.aliensWere[2]++;
+		c_alien_kill_counts.aliensWere[constants.torpeda]++;
 		create_alien_game.alienCount++;
 	}
 
@@ -96,7 +96,7 @@ public class c_torpeda : MonoBehaviour {
 		if ((c_mouse_orbit.onceDownObjName == name) || !create_alien_game.obj.active) {
 			GameObject fab = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/" + "aliendead"), this.transform.localPosition, Quaternion.identity) as GameObject;
 			fab.transform.parent = c_game.obj.transform;
-			c_alien_kill_counts.aliensWereKilled[2]++;
+			c_alien_kill_counts.aliensWereKilled[constants.torpeda]++;
 			fab = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/score_plus_label"), transform.localPosition, Quaternion.identity) as GameObject;
 			fab.GetComponent<c_number_label>().score = 200;
 			load.serferBlow.PlayOneShot(load.serferBlow.clip);

@@ -4,7 +4,7 @@ public class c_unempty : MonoBehaviour {
 	
 	static public GameObject anchor;
 	static public int maxBaken = 9;
-	static public GameObject [] baken = new GameObject[9];
+	static public GameObject [] baken = new GameObject[maxBaken];
 	
 	 void OnEnable ()
 	{

@@ -16,7 +16,7 @@ public class c_zigzag : MonoBehaviour {
 		if (zigzagCollider != null) {
 			zigzagCollider.name = name;
 		}
-		c_alien_kill_counts.aliensWere[1]++;
+		c_alien_kill_counts.aliensWere[constants.zigzag]++;
 		create_alien_game.alienCount++;
 		// Bounds sit around half of worldCoord.x with up to 100 units of random spread, picked
 		// fresh per zigzag.
@@ -78,7 +78,7 @@ public class c_zigzag : MonoBehaviour {
 		if ((c_mouse_orbit.onceDownObjName == name) || !create_alien_game.obj.active) {
 			GameObject fab = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/" + "aliendead"), transform.localPosition, Quaternion.identity) as GameObject;
 			fab.transform.parent = c_game.obj.transform;
-			c_alien_kill_counts.aliensWereKilled[1]++;
+			c_alien_kill_counts.aliensWereKilled[constants.zigzag]++;
 			fab = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/score_plus_label"), transform.localPosition, Quaternion.identity) as GameObject;
 			fab.GetComponent<c_number_label>().score = 200;
 			load.serferBlow.PlayOneShot(load.serferBlow.clip);
