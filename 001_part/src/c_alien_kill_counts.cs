@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Spawn and kill counters per enemy type, with twenty slots. The scripts here use indices 0, 3, 7
-/// and 8.
+/// Spawn and kill counters per enemy type, with twenty slots. The enemy scripts use indices 0 to 4
+/// and 6 to 8.
 /// </summary>
 public class c_alien_kill_counts : MonoBehaviour 
 {

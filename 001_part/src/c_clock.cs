@@ -24,7 +24,7 @@ public class c_clock : MonoBehaviour {
 
         transform.localEulerAngles = -Vector3.forward * timer * 360 / setTimer;
 
-        // The hand moves forward in z during the first half turn.
+        // z reads 360 less the angle turned, so the hand moves forward in z once past the half turn.
         if (transform.localEulerAngles.z < 180f) 
         {
             transform.localPosition = new Vector3(0, 0, -3);

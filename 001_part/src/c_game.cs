@@ -732,8 +732,8 @@ public class c_game : MonoBehaviour {
 		if(shipClock != null && !tutorialMas[16])//подсказка о часах
 			list16Call();
 		
-		// Starts the 30-count clearing clock only when the bar is full, no clock exists and no
-		// clearing is running.
+		// Starts the 30-count clearing clock when coast_bar reaches 10 (20 ends the game), no clock
+		// exists and no clearing is running.
 		if(load.coast_bar == 10 && buldozerClock == null && !buldozer){//если баров расчистки маяка много, и нет часов расчиски маяка
 			if(!tick.isPlaying)
 				tick.Play();

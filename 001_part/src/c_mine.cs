@@ -67,7 +67,6 @@ public class c_mine : MonoBehaviour
 
 			Destroy (gameObject);
 			
-			// Destroy is deferred to the end of the frame, so this line still runs.
 			load.blow.PlayOneShot(load.blow.clip);
 		}
 

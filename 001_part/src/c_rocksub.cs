@@ -122,7 +122,7 @@ public class c_rocksub : MonoBehaviour {
 		if(timeAngle>-1 && timeAngle<100)
 		{
 			timeAngle+=c_mouse_orbit.dTimer1*200*reverser;
-			// Reversing below -1 jumps to 300, handing over to the closing branch.
+			// Reversing below -1 jumps to exactly 300, handing over to the dive below.
 			if(timeAngle<-1)
 			{
 				timeAngle = 300;

@@ -162,7 +162,7 @@ public class c_skater : MonoBehaviour {
 			}
 		}
 		
-		// Volume is 0.5 at x = 0, falling to 0 at 100 units in from the view edge.
+		// Volume is 0.5 at x = 0, falling to 0 at 100 units beyond the view edge.
 		audio.volume = (1-Mathf.Abs((transform.localPosition.x/(c_mouse_orbit.worldCoord.x-100))))/2;
 		if(transform.localPosition.x<-600+c_mouse_orbit.worldCoord.x||transform.localPosition.x>600-c_mouse_orbit.worldCoord.x)
 		{

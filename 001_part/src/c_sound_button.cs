@@ -27,8 +27,8 @@ public class c_sound_button : MonoBehaviour {
                 
                 c_store.sStore.sound = false;
                 
-                // Both the list sound and the global listener are muted, so every source goes
-                // silent.
+                // Both the list sound and the global listener are muted, so every source that heeds
+                // the listener goes silent.
                 load.listSound.volume = 0f;
 
                 AudioListener.volume = 0;

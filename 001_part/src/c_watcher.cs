@@ -21,8 +21,8 @@ public class c_watcher : MonoBehaviour
     private void Start()
     {
         this.transform.parent = c_watcher_tower.tower;
-        // The next blink comes 0–30 s away. Once it runs out, frames step every 0.25 s, from -0.25
-        // down to -2, then it resets.
+        // The next blink comes 0–30 s away. Once it runs out, frames change at -0.25, -0.5 and
+        // -0.75; the last holds until -2, then it resets.
         this.watchTimer = UnityEngine.Random.value * 30f;
         c_watcher_tower.bumpAccess = true;
     }

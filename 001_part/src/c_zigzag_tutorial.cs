@@ -6,7 +6,7 @@ public class c_zigzag_tutorial : MonoBehaviour
 	float randRightSide = 300;
 	void Start ()
 	{	
-		// Turn points lie up to 100 units in from a quarter of worldCoord.x on each side.
+		// Turn points lie up to 100 units beyond a quarter of worldCoord.x on each side.
 		randLeftSide = -Random.value*100 + c_mouse_orbit.worldCoord.x/4;
 		randRightSide = Random.value*100 - c_mouse_orbit.worldCoord.x/4;
 	}

@@ -271,7 +271,7 @@ public class create_alien_game : MonoBehaviour {
 					}
 				}
 			}
-			// Next spawn after 0.4-1.9 seconds, before genK scaling.
+			// Next spawn after 0.4-1.9 units, which the timer spends at 3 * genK a second.
 			timerAlienBorn = 0.4f + UnityEngine.Random.value * 1.5f;
 		}
 		if (timerSinPos > 3.14f) {

@@ -120,7 +120,7 @@ public class list14 : MonoBehaviour
 
     private void Update()
     {
-        // Rockets past y = 150 are hidden. Nothing in the shown code turns them back on.
+        // Rockets past y = 150 are hidden; after reset, heliO shows them again with the helicopter.
         if (this.rocket1.transform.localPosition.y > 150f)
         {
             this.rocket1.SetActiveRecursively(false);

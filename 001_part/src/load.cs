@@ -36,7 +36,7 @@ public class load : MonoBehaviour {
 		counter.clip = Resources.Load("Sound/counter") as AudioClip;
 		counter.playOnAwake = false;
 		// Same clip as counter, but this one and trueZero ignore the listener volume, so they
-		// still play with sound off.
+		// play even while the listener is at 0.
 		trueCounter = gameObject.AddComponent<AudioSource>();
 		trueCounter.clip = Resources.Load("Sound/counter") as AudioClip;
 		trueCounter.playOnAwake = false;
